@@ -1,10 +1,4 @@
 using FFImageLoading.Forms;
-using Math.Student.Interface;
-using Math.Student.Localization;
-using Math.Student.Service;
-using Math.Student.ViewModel;
-using Math.Student.ViewModels;
-using TordeZo.Common.Service;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using Math.Shared.ViewModel;
 using Xamarin.Forms;
 
 namespace Math.Student

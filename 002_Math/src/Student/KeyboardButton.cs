@@ -355,7 +355,7 @@ namespace Math.Student
         }
 
         /// <summary>
-        /// Raised in both radio and check mode, with the behaviour as sender.
+        /// Raised in both radio and check mode, with the button as sender.
         /// </summary>
         void _radioBehavior_Checked(object sender, object e)
         {

@@ -1,10 +1,7 @@
 using System;
 using Math.Shared;
 using Math.Shared.Interface;
-using Math.Shared.Extension;
 using Math.Shared.Model;
-using Math.Shared.Converter;
-using Math.Shared.Util;
 
 namespace Math.Student
 {

@@ -260,7 +260,7 @@ namespace Math.Student
 
         public ICommand AgreementCommand => new FreshAwaitCommand(async (obj, tcs) =>
         {
-            await CoreMethods.PushPageModel<PopupWebPageViewModel>(new PopupWebPageData(PopupWebPageType.Agreement,false,CommonConstant.URL_USER_AGREEMENT,CommonConstant.URL_PRIVACY_POLICY));
+            await CoreMethods.PushPageModel<PopupWebPageViewModel>(new PopupWebPageData(PopupWebPageType.Agreement,false,new string[] { CommonConstant.URL_USER_AGREEMENT,CommonConstant.URL_PRIVACY_POLICY }));
             tcs.SetResult(true);
         });
     }

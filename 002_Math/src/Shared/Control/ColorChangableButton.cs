@@ -261,7 +261,7 @@ namespace Math.Shared.Control
             {
                 Command.Execute(CommandParameter);
             }
-            // Here the sender is the radio behaviour, not the button.
+            // Here the sender is the button the radio behaviour is attached to.
             Tapped?.Invoke(sender, new TappedEventArgs(CommandParameter));
         }
     }

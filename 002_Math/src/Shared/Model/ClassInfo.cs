@@ -9,7 +9,7 @@ namespace Math.Shared.Model
     /// Default member serialization: public properties without a JsonProperty name (Id, Points,
     /// Ranking, Position, CurrentBook) use their own names, unless marked JsonIgnore.
     /// </summary>
-    [JsonObject(MemberSerialization.Default)]
+    [JsonObject(MemberSerialization.OptOut)]
     public class ClassInfo : SelectableObject
     {
         private int _id;
@@ -21,6 +21,8 @@ namespace Math.Shared.Model
         private long _points;
         private int _ranking;
         private int _courseId;
+
+        protected void OnPropertyChanged(string propertyName) => RaisePropertyChanged(propertyName);
 
         public int Id
         {

@@ -13,7 +13,7 @@ namespace Math.Shared.Model
     /// Public properties without a JsonProperty name (Id, Token, IMId, IMToken) use their own
     /// names.
     /// </summary>
-    [JsonObject(MemberSerialization.Default)]
+    [JsonObject(MemberSerialization.OptOut)]
     public class LoginInfo
     {
         /// <summary>
@@ -80,7 +80,7 @@ namespace Math.Shared.Model
                     "platform", CommonConstant.GetRuntimePlatformCode()
                 }
             };
-            return RestService.SendRequest(dic, "account", "maindologin", authStr: base64Str);
+            return RestService.SendRequest(dic, "account", "maindologin", authorization: base64Str);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace Math.Shared.Model
                     "platform", CommonConstant.GetRuntimePlatformCode()
                 }
             };
-            return RestService.SendRequest(dic, "account", "maindologin", authStr: base64Str).Result;
+            return RestService.SendRequest(dic, "account", "maindologin", authorization: base64Str).Result;
         }
 
         public static Task<RequestResult> PickOneAsync()

@@ -1,0 +1,14 @@
+// Stands in for the device storage the Plugin.* libraries use: the folder MATH_DEVICE_DIR (default under the temp dir).
+using System;
+using System.IO;
+
+namespace Plugin
+{
+    internal static class DeviceFolder
+    {
+        public static string Path =>
+            Environment.GetEnvironmentVariable("MATH_DEVICE_DIR") is string dir && dir.Length > 0
+                ? dir
+                : System.IO.Path.Combine(System.IO.Path.GetTempPath(), "math-device");
+    }
+}
