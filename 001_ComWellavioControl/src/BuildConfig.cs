@@ -35,7 +35,7 @@ namespace Com.Wellavio.Control
 		internal BuildConfig (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public BuildConfig ()
+		public unsafe BuildConfig ()
 			: base (
 				IntPtr.Zero,
 				JniHandleOwnership.DoNotTransfer)

@@ -103,7 +103,7 @@ namespace Com.Wellavio.Control.Wheelview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.wellavio.control.wheelview']/class[@name='WheelView']/method[@name='getSelectedItem' and count(parameter)=0]"
-		public int SelectedItem {
+		public unsafe int SelectedItem {
 			[Register ("getSelectedItem", "()I", "GetGetSelectedItemHandler")]
 			get {
 				const string __id = "getSelectedItem.()I";

@@ -28,6 +28,7 @@ using StringBuilder = System.Text.StringBuilder;
 using Debug = System.Diagnostics.Debug;
 using IRequestCallback = Math.Shared.Interface.IRequestCallback;
 
+[assembly: Dependency(typeof(Math.Shared.Droid.DroidMessagingManager))]
 namespace Math.Shared.Droid
 {
     public class DroidMessagingManager : IMessagingManager

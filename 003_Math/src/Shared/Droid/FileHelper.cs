@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Path = System.IO.Path;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Math.Shared.Droid.FileHelper))]
 namespace Math.Shared.Droid
 {
     public class FileHelper : IFileHelper

@@ -7,6 +7,7 @@ using Xamarin.Essentials;
 using Application = Android.App.Application;
 using Build = Android.OS.Build;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Math.Shared.Droid.NativeFunctionsDroid))]
 namespace Math.Shared.Droid
 {
     public class NativeFunctionsDroid : INativeFunctions

@@ -7,6 +7,7 @@ using System;
 using com.only.math.student.wxapi;
 using Xamarin.Essentials;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Math.Shared.Droid.PaymentServiceDroid))]
 namespace Math.Shared.Droid
 {
     public class PaymentServiceDroid : IZhiFuManager
@@ -19,7 +20,7 @@ namespace Math.Shared.Droid
                 case ZhiFuPlatform.Alipay:
                     Alipay(data, callback);
                     break;
-                case ZhiFuPlatform.Wechatpay:
+                case ZhiFuPlatform.WechatPay:
                     Wechatpay(data, callback);
                     break;
             }
@@ -79,7 +80,7 @@ namespace Math.Shared.Droid
 
             public override void OnResult(string p0)
             {
-                _callback?.OnResult(p0, ZhiFuPlatform.Wechatpay);
+                _callback?.OnResult(p0, ZhiFuPlatform.WechatPay);
             }
         }
 

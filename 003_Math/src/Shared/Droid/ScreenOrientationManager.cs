@@ -4,6 +4,7 @@ using Android.Content.PM;
 using Math.Shared.Interface;
 using Xamarin.Essentials;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Math.Shared.Droid.ScreenOrientationManager))]
 namespace Math.Shared.Droid
 {
     public class ScreenOrientationManager : IScreenOrientationManager

@@ -12,6 +12,7 @@ using Android.Views;
 using Android.Text;
 using Android.Transitions;
 
+[assembly: ExportRenderer(typeof(Label), typeof(Math.Student.Droid.FontableLabelRenderer))]
 namespace Math.Student.Droid
 {
     /// <summary>

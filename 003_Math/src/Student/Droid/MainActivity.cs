@@ -23,7 +23,7 @@ using ZXing.Net.Mobile.Forms.Android;
 
 namespace Math.Student.Droid
 {
-    [Activity(Label = "图解数学学生", Icon = "@drawable/icon", Theme = "@style/MainTheme", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize, ScreenOrientation = ScreenOrientation.Landscape)]
+    [Activity(Label = "图解数学学生", Icon = "@drawable/icon", Theme = "@style/MainTheme", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize, ScreenOrientation = ScreenOrientation.Landscape, MainLauncher = true)]
     public class MainActivity : FormsAppCompatActivity
     {
         /// <summary>

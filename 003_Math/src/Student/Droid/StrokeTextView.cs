@@ -48,13 +48,13 @@ namespace Math.Student.Droid
             // colour changes.
             setTextColorUseReflection(StrokeColor);
             _textPaint.StrokeWidth = 5;
-            _textPaint.SetStyle(Paint.Style.FillAndStroke);
+            _textPaint.SetStyle(Android.Graphics.Paint.Style.FillAndStroke);
             _textPaint.FakeBoldText = true;
             // Pass order matters: the outline goes first so the fill covers its inner half.
             base.OnDraw(canvas);
             setTextColorUseReflection(TextColor);
             _textPaint.StrokeWidth = 0;
-            _textPaint.SetStyle(Paint.Style.Fill);
+            _textPaint.SetStyle(Android.Graphics.Paint.Style.Fill);
             _textPaint.FakeBoldText = false;
             base.OnDraw(canvas);
         }

@@ -4,6 +4,7 @@ using RaldeVik.Student.Droid;
 using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using StrokeLabel = Math.Student.StrokeLabel;
 [assembly: ExportRenderer(typeof(StrokeLabel), typeof(StrokeLabelRenderer))]
 namespace RaldeVik.Student.Droid
 {

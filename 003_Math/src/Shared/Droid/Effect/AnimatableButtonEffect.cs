@@ -7,8 +7,7 @@ using Math.Shared.Interface;
 using System.Linq;
 using Math.Shared.Effect;
 
-[assembly: ResolutionGroupName("mailgroup")]
-[assembly: ExportEffect(typeof(AnimatableButtonEffect), "AnimatableButtonEffect")]
+[assembly: ExportEffect(typeof(Math.Shared.Droid.Effect.AnimatableButtonEffect), "AnimatableButtonEffect")]
 namespace Math.Shared.Droid.Effect
 {
     /// <summary>

@@ -11,7 +11,7 @@ using AndroidX.AppCompat.Widget;
 using Math.Shared.Effect;
 
 [assembly: ResolutionGroupName("Math")]
-[assembly: ExportEffect(typeof(ChangeColorSwitchEffect),"ChangeColorSwitchEffect")]
+[assembly: ExportEffect(typeof(Math.Shared.Droid.Effects.ChangeColorSwitchEffect),"ChangeColorSwitchEffect")]
 namespace Math.Shared.Droid.Effects
 {
     /// <summary>

@@ -12,7 +12,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AndroidApp = Android.App.Application;
 
-[assembly: ExportRenderer(typeof(AutoFitLabel), typeof(AutoFitTextView))]
+[assembly: ExportRenderer(typeof(AutoFontSizeLabel), typeof(AutoFontSizeRendererDroid))]
 namespace Math.Shared.Droid.Renderers
 {
     /// <summary>

@@ -6,6 +6,7 @@ using WebView = Xamarin.Forms.WebView;
 using Config = Android.Content.Res.Configuration;
 using Math.Shared.Control;
 
+[assembly: ExportRenderer(typeof(CustomWebView), typeof(Math.Shared.Droid.Renderers.CustomWebViewRenderer))]
 namespace Math.Shared.Droid.Renderers
 {
     public class CustomWebViewRenderer : WebViewRenderer

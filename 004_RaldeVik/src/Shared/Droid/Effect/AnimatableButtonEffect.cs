@@ -1,10 +1,10 @@
 using Android.Views;
 using RaldeVik.Shared.Droid.Effect;
-using RaldeVik.Shared.Interface;
+using Math.Shared.Interface;
 using System;
 using System.Linq;
 using Xamarin.Forms.Platform.Android;
-[assembly: Xamarin.Forms.ExportEffect(typeof(AnimatableButtonEffect), nameof(AnimatableButtonEffect))]
+// Not exported: Math.Shared.Droid.Effect.AnimatableButtonEffect serves "Math.AnimatableButtonEffect".
 namespace RaldeVik.Shared.Droid.Effect
 {
     /// <summary>
@@ -17,7 +17,7 @@ namespace RaldeVik.Shared.Droid.Effect
         {
             // Falls back to the container when the element has no native control.
             var controlView = Control == null ? this.Container : this.Control;
-            var animatableEffect = (Shared.Effect.AnimatableButtonEffect)this.Element.Effects.FirstOrDefault(e => e is Shared.Effect.AnimatableButtonEffect);
+            var animatableEffect = (Math.Shared.Effect.AnimatableButtonEffect)this.Element.Effects.FirstOrDefault(e => e is Math.Shared.Effect.AnimatableButtonEffect);
             if (animatableEffect != default && controlView != null)
             {
                 controlView.Touch += View_Touch;

@@ -8,8 +8,7 @@
  using Xamarin.Forms.Platform.Android;
  using RaldeVik.Shared;
  //自定义Android效果需要将ExportEffect应用到GroupName和EffectName属性
-[assembly: Xamarin.Forms.ResolutionGroupName("Silence")]
-[assembly: Xamarin.Forms.ExportEffect(typeof(RaldeVik.Shared.Droid.Effects.ChangeColorSwitchEffect), nameof(ChangeColorSwitchEffect))]
+// Not exported: Math.Shared.Droid.Effects.ChangeColorSwitchEffect serves "Math.ChangeColorSwitchEffect".
 namespace RaldeVik.Shared.Droid.Effects
 {
     /// <summary>
@@ -22,13 +21,13 @@ namespace RaldeVik.Shared.Droid.Effects
         {
             // Does nothing unless the element carries the shared switch effect; colours are read
             // through ChangeColorEffect attached properties.
-            var effect = (Shared.Effect.ChangeColorSwitchEffect)Element.Effects.FirstOrDefault(e => e is Shared.Effect.ChangeColorSwitchEffect);
+            var effect = (Math.Shared.Effect.ChangeColorSwitchEffect)Element.Effects.FirstOrDefault(e => e is Math.Shared.Effect.ChangeColorSwitchEffect);
             if (effect != null)
             {
                 //获取Forms上的属性
-                var trueColor = Shared.Effect.ChangeColorEffect.GetTrueColor(Element);
-                var falseColor = Shared.Effect.ChangeColorEffect.GetFalseColor(Element);
-                var thumbBackground = Shared.Effect.ChangeColorEffect.GetThumbBackground(Element);
+                var trueColor = Math.Shared.Effect.ChangeColorEffect.GetTrueColor(Element);
+                var falseColor = Math.Shared.Effect.ChangeColorEffect.GetFalseColor(Element);
+                var thumbBackground = Math.Shared.Effect.ChangeColorEffect.GetThumbBackground(Element);
 
                 // Assumes the native control is a SwitchCompat; any other control makes switchView
                 // null and the next line throws.
