@@ -48,9 +48,11 @@ namespace Math.Tests
         /// <summary>Launches the app on the current device folder; returns the index of the first line it prints.</summary>
         public static int Launch()
         {
+            Idle();
             var mark = Output.Lines.Count;
-            MainLoop.Run(() =>
+            Ui(() =>
             {
+                PopupNavigation.Instance.PopAllAsync(false);
                 new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer).OnCreate();
                 Launcher.Start<MainActivity>();
             });
@@ -79,12 +81,19 @@ namespace Math.Tests
 
         public static void WaitPage(string name, int from) => WaitLine("Page: " + name, from);
 
-        /// <summary>Runs on the main thread and waits for the result, awaiting a returned task.</summary>
-        public static T Ui<T>(Func<T> func) => MainLoop.Run(func);
+        /// <summary>Runs on the main thread and waits for the result; fails when the loop has stopped on a crash.</summary>
+        public static T Ui<T>(Func<T> func)
+        {
+            if (MainLoop.IsMainThread)
+                return func();
+            var run = Task.Run(() => MainLoop.Run(func));
+            Assert.True(run.Wait(Timeout), "the main loop does not answer");
+            return run.Result;
+        }
 
-        public static void Ui(Action action) => MainLoop.Run(action);
+        public static void Ui(Action action) => Ui(() => { action(); return 0; });
 
-        public static void Idle() => MainLoop.WaitIdle(TimeSpan.FromMilliseconds(300), Timeout);
+        public static void Idle() => MainLoop.WaitIdle(TimeSpan.FromMilliseconds(700), Timeout);
 
         /// <summary>The page on top: the top popup, else the top modal page, else the main page (through its navigation).</summary>
         public static Page Top() => Ui(() =>

@@ -22,7 +22,7 @@ namespace Math.Student
         /// Maps CSharpMath LaTeX commands to plain symbols for the caller. "\\square" is mapped to
         /// nothing, so empty placeholders vanish from the result.
         /// </summary>
-        private static readonly Dictionary<string, string> LatexToReplace = new Dictionary<string, string>() { { " ", "" }, { "\\%", "%" }, { "\\pi", "π" }, { "\\times", "×" }, { "\\div", "÷" }, { "\\geq", "≥" }, { "\\leq", "≤" }, { "\\angle", "∠" }, { "\\square", "" }, };
+        private static readonly Dictionary<string, string> LatexToReplace = new Dictionary<string, string>() { { " ", "" }, { "\\%", "%" }, { "\\pi", "π" }, { "\\times", "×" }, { "\\div", "÷" }, { "\\geq", "≥" }, { "\\leq", "≤" }, { "\\neq", "≠" }, { "\\angle", "∠" }, { "\\square", "" }, };
 
         private CSharpMath.Rendering.FrontEnd.MathKeyboard _mathKeyboard;
 

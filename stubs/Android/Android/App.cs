@@ -297,7 +297,7 @@ namespace Android.App
             notification.Id = id;
             lock (Posted)
                 Posted.Add(notification);
-            Console.WriteLine($"Notify: {notification.Title} | {notification.Text}");
+            Android.Host.Output.Print($"Notify: {notification.Title} | {notification.Text}");
         }
 
         public void CancelAll()
@@ -370,7 +370,7 @@ namespace Android.App
             public AlertDialog Show()
             {
                 var dialog = new AlertDialog();
-                Console.WriteLine($"Alert:  | {_message}");
+                Android.Host.Output.Print($"Alert:  | {_message}");
                 if (_positive != null)
                     _positive(dialog, new DialogClickEventArgs(-1));
                 else

@@ -63,8 +63,8 @@ namespace Xamarin.Forms.Platform.Android
             return response.IsSuccessStatusCode ? await response.Content.ReadAsStreamAsync().ConfigureAwait(false) : null;
         }
 
-        // Only image handlers cache through this store, and the host loads no images.
-        public IIsolatedStorageFile GetUserStoreForApplication() => null;
+        // The app's private store (UriImageSource keeps its image cache folder there): <device dir>/store.
+        public IIsolatedStorageFile GetUserStoreForApplication() => new Store();
 
         public void OpenUriAction(Uri uri) => Output.Print("OpenUri: " + uri);
 
@@ -80,6 +80,24 @@ namespace Xamarin.Forms.Platform.Android
         public void QuitApplication() => MainLoop.Quit();
 
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(Size.Zero);
+
+        class Store : IIsolatedStorageFile
+        {
+            static string Full(string path) => Path.Combine(global::Android.Content.DeviceFolder.Path, "store", path);
+
+            public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+
+            public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+
+            public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+
+            public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult<DateTimeOffset>(File.GetLastWriteTimeUtc(Full(path)));
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => OpenFileAsync(path, mode, access, FileShare.Read);
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share)
+                => Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
+        }
 
         // Sends the animation ticks on the main loop every 16 ms while animations run.
         class LoopTicker : Ticker

@@ -29,7 +29,7 @@ namespace com.only.math.student.wxapi
             {
                 WePayStatics.OPEN_PAY = false;
                 iwxapi = WXAPIFactory.CreateWXAPI(this, null);
-                iwxapi.RegisterApp(Intent.GetStringExtra("wepay_appid"));
+                iwxapi.RegisterApp(WePayStatics.APP_ID);
                 iwxapi.HandleIntent(Intent, this);
                 WePayStatics.StartPay(this);
             }
