@@ -67,8 +67,11 @@ public class State
         return true;
     }
 
+    public DateTime LastCall;  // when the app last called, so a run can wait until it is quiet
+
     public (int, object) Call(string ca, Dictionary<string, string> p, HttpContext http, string baseUrl)
     {
+        LastCall = DateTime.UtcNow;
         string P(string k) => p.GetValueOrDefault(k) ?? "";
         http.Request.Cookies.TryGetValue("PHPSESSID", out var sid);
         var ses = sid != null ? Sessions.GetValueOrDefault(sid) : null;

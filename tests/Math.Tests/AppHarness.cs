@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Android.Host;
 using Android.Runtime;
@@ -33,7 +34,9 @@ namespace Math.Tests
             server = Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
             server.StartAsync().Wait();
             State = server.Services.GetRequiredService<Server.State>();
+            // Set where it is read too: another test may have read the setting already.
             Environment.SetEnvironmentVariable("MATH_SERVER_DOMAIN", server.Urls.First() + "/");
+            Math.Shared.CommonConstant.URL_SERVER_DOMAIN = server.Urls.First() + "/";
             MainLoop.Start();
         }
 
@@ -93,7 +96,16 @@ namespace Math.Tests
 
         public static void Ui(Action action) => Ui(() => { action(); return 0; });
 
-        public static void Idle() => MainLoop.WaitIdle(TimeSpan.FromMilliseconds(700), Timeout);
+        /// <summary>Waits until the main loop and the app's server calls have been quiet for a while.</summary>
+        public static void Idle()
+        {
+            var quiet = TimeSpan.FromMilliseconds(700);
+            do
+                MainLoop.WaitIdle(quiet, Timeout);
+            while (DateTime.UtcNow - State.LastCall < quiet);
+        }
+
+        public static void Until(Func<bool> done) => Assert.True(SpinWait.SpinUntil(done, Timeout));
 
         /// <summary>The page on top: the top popup, else the top modal page, else the main page (through its navigation).</summary>
         public static Page Top() => Ui(() =>

@@ -111,9 +111,7 @@ namespace Math.Tests
                     lock (State)
                         student.Name = "学生" + subType;
                     Notice(subType);
-                    Idle();
-                    Assert.NotSame(login, MathApp.LoginInfo);
-                    Assert.Equal("学生" + subType, scan.Student.Name);
+                    Until(() => login != MathApp.LoginInfo && scan.Student.Name == "学生" + subType);
                 }
             }
             finally
