@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using Android.Runtime;
 using Com.Aimnext.Nim.Api;
 using Com.Netease.Nimlib.Sdk.Msg.Model;
@@ -15,8 +14,6 @@ namespace Math.Tests
     // The account jobs: login, register, forgotten password, relogin and the crash report.
     public class AccountTests
     {
-        static void Until(Func<bool> done) => Assert.True(SpinWait.SpinUntil(() => { lock (State) return done(); }, AppHarness.Timeout));
-
         // A device past the guide, with the agreement accepted: the Login page.
         static LoginViewModel LaunchLogin()
         {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Webkit;
@@ -45,7 +44,7 @@ namespace Math.Tests
             LaunchSignedIn();
             Assert.Equal(typeof(AutoFontSizeRendererDroid), Xamarin.Forms.Internals.Registrar.Registered.GetHandlerType(typeof(AutoFontSizeLabel)));
             var scan = Model<ScanPageViewModel>();
-            Assert.True(SpinWait.SpinUntil(() => Ui(() => scan.Student != null), AppHarness.Timeout));
+            Until(() => scan.Student != null);
             var mark = Mark;
             Tap(scan.UserInfoCommand);
             WaitPage("UserInformationsPage", mark);

@@ -105,7 +105,9 @@ namespace Math.Tests
             while (DateTime.UtcNow - State.LastCall < quiet);
         }
 
-        public static void Until(Func<bool> done) => Assert.True(SpinWait.SpinUntil(done, Timeout));
+        /// <summary>Waits until the condition, read on the main thread with the server's state locked, holds.</summary>
+        public static void Until(Func<bool> done)
+            => Assert.True(SpinWait.SpinUntil(() => Ui(() => { lock (State) return done(); }), Timeout), "timed out");
 
         /// <summary>The page on top: the top popup, else the top modal page, else the main page (through its navigation).</summary>
         public static Page Top() => Ui(() =>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using Math.Shared;
 using Math.Student;
 using Xamarin.Forms;
@@ -34,8 +33,6 @@ namespace Math.Tests
             Idle();
             return Model<T>();
         }
-
-        static void Until(System.Func<bool> done) => Assert.True(SpinWait.SpinUntil(() => Ui(done), AppHarness.Timeout));
 
         // Taps the answer box (the tappable TitleView) of the top page.
         static void TapInput() => Ui(() =>

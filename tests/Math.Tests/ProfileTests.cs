@@ -15,17 +15,6 @@ namespace Math.Tests
     // Home, card activation, user information and subscriptions, through the started app's page models.
     public class ProfileTests
     {
-        // Waits until the condition, read on the main thread, holds (requests answer off the main loop).
-        static void Until(Func<bool> done)
-        {
-            var end = DateTime.UtcNow + AppHarness.Timeout;
-            while (!Ui(done))
-            {
-                Assert.True(DateTime.UtcNow < end, "timed out");
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         [Fact]
         public void Home_shows_the_profile_and_the_help_on_the_first_visit_and_on_the_question_mark()
         {

@@ -13,10 +13,7 @@ namespace Android.Content
 {
     internal static class DeviceFolder
     {
-        public static string Path =>
-            System.Environment.GetEnvironmentVariable("MATH_DEVICE_DIR") is string dir && dir.Length > 0
-                ? dir
-                : System.IO.Path.Combine(System.IO.Path.GetTempPath(), "math-device");
+        public static string Path => Plugin.DeviceFolder.Path;
 
         /// <summary>A folder under the device folder, created on demand.</summary>
         public static Java.IO.File Dir(string sub)

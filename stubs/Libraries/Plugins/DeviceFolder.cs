@@ -1,10 +1,11 @@
-// Stands in for the device storage the Plugin.* libraries use: the folder MATH_DEVICE_DIR (default under the temp dir).
+// Stands in for the device storage the Plugin.* libraries and the Android host stand-in use: the folder
+// MATH_DEVICE_DIR (default under the temp dir).
 using System;
 using System.IO;
 
 namespace Plugin
 {
-    internal static class DeviceFolder
+    public static class DeviceFolder
     {
         public static string Path =>
             Environment.GetEnvironmentVariable("MATH_DEVICE_DIR") is string dir && dir.Length > 0
