@@ -1,6 +1,7 @@
 // Stand-in for the app's REST backend, which can't be had: answers mobile.php?m=rest&c=..&a=.. as the app's
-// RestService sends it (form body without URL encoding, cookie session, reply {"Code":..,"Data":..}), serves the
+// RestService sends it (URL-encoded form body, cookie session, reply {"Code":..,"Data":..}), serves the
 // agreement/privacy pages, the video page and the answer pictures (/images/<name>). State lives in State.cs.
+using System.Net;
 using System.Text;
 using System.Text.Encodings.Web;
 using System.Text.Json;
@@ -62,14 +63,14 @@ public static class Program
         return Results.Text(JsonSerializer.Serialize(new { r.Code, r.Data }, Json), "application/json; charset=utf-8");
     }
 
-    // The app sends "&k=v&k=v" without URL encoding: split on '&' and the first '=', decode nothing.
+    // The app sends "&k=v&k=v", URL encoded: split on '&' and the first '=', then decode each side.
     static Dictionary<string, string> Parse(string raw)
     {
         var d = new Dictionary<string, string>();
         foreach (var part in (raw ?? "").Split('&', StringSplitOptions.RemoveEmptyEntries))
         {
             var i = part.IndexOf('=');
-            d[i < 0 ? part : part[..i]] = i < 0 ? "" : part[(i + 1)..];
+            d[WebUtility.UrlDecode(i < 0 ? part : part[..i])] = i < 0 ? "" : WebUtility.UrlDecode(part[(i + 1)..]);
         }
         return d;
     }

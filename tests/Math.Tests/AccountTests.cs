@@ -151,13 +151,14 @@ namespace Math.Tests
             LaunchSignedIn();
             int before;
             lock (State) before = State.Exceptions.Count;
-            AndroidEnvironment.RaiseUnhandledException(new InvalidOperationException("boom"));
+            // Signs and spaces in the text reach the server as they are.
+            AndroidEnvironment.RaiseUnhandledException(new InvalidOperationException("1+1=2 & boom"));
             lock (State)
             {
                 // Each start in this process has added its MainApplication's handler: the last report is enough.
                 Assert.True(State.Exceptions.Count > before);
                 var report = State.Exceptions.Last();
-                Assert.StartsWith("boom\n", report["data"]);
+                Assert.StartsWith("1+1=2 & boom\n", report["data"]);
                 Assert.Equal(("A", "0", "1001"), (report["platform"], report["type"], report["user_id"]));
                 Assert.All(new[] { "device_base", "device_id", "device_brand", "device_model", "device_cpu", "device_display", "version_code", "version_name" },
                     k => Assert.NotEqual("", report[k]));

@@ -1,9 +1,12 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Android.Host;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Webkit;
+using com.only.math.student.wxapi;
+using Com.Aimnext.PaymentSDK.Android;
 using Com.Tencent.MM.Opensdk.Openapi;
 using Math.Shared;
 using Math.Shared.Control;
@@ -117,6 +120,7 @@ namespace Math.Tests
             WaitPage("Login", Launch());
             Assert.Equal("v2.0.0", Model<LoginViewModel>().AppVersion);
             Assert.True(Ui(() => DependencyService.Get<INativeFunctions>().RequestZxingPermission()).Result);
+            Assert.True(Ui(() => DependencyService.Get<INativeFunctions>().GetZxingPermission()).Result);
             var files = DependencyService.Get<IFileHelper>();
             Assert.Equal(Path.Combine(dir, "files", "Databases", "math.db3"), files.GetDbFilePath("math.db3"));
             Assert.True(Ui(() => files.RequestStoragePermission()).Result);
@@ -138,6 +142,9 @@ namespace Math.Tests
                 WXAPIFactory.AnswerPaid = false;
             }
             Assert.Equal("0", paid.Result);
+            // Recreated while paying (as by a rotation), the activity still takes WeChat's answer.
+            Ui(() => WePayStatics.StartPay(Launcher.Start<WXPayEntryActivity>()));
+            Assert.Equal("", paid.Result);
             Assert.Same(activity, Platform.CurrentActivity);
         }
     }

@@ -123,6 +123,19 @@ namespace Math.Tests
             Assert.Equal("我的首次答案", result.MyAnswerText);
             Assert.Equal(new[] { "7", "8" }, result.Items.Select(x => x.Answer));
             Assert.Equal(new bool?[] { true, false }, result.Items.Select(x => x.IsRight));
+            Tap(result.ClosedCommand);
+            Idle();
+            // Closed while the first answers are still on their way (the server held).
+            mark = Scan("ONLY://hw31", false);
+            var ask = Open<MessagePageViewModel>("MessagePage", mark);
+            lock (State)
+            {
+                Tap(ask.ConfirmCommand);
+                WaitPage("DisplayResultPage", mark);
+                mark = Mark;
+                Tap(Model<DisplayResultPageViewModel>().ClosedCommand);
+            }
+            WaitPage("ScanPage", mark);
         }
 
         [Fact]

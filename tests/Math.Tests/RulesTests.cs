@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using Math.Shared;
+using Math.Shared.Control;
 using Math.Shared.Model;
 using Math.Shared.Service;
+using Math.Student;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using Xunit;
@@ -9,7 +12,8 @@ using Xunit;
 namespace Math.Tests
 {
     // The rules the account and answer jobs rest on: CommonConstant's checks and conversions,
-    // ServerBoolConvert, ServerTimeToLocal and RadioBehavior's group rule.
+    // ServerBoolConvert, ServerTimeToLocal and RadioBehavior's group rule; the answer box, the course names and
+    // the radio converter.
     public class RulesTests
     {
         [Theory]
@@ -85,6 +89,53 @@ namespace Math.Tests
             Assert.False(a.IsChecked);
             Assert.True(other.IsChecked);
             Assert.IsType<ContentView>(uncheckedSender);
+        }
+
+        [Fact]
+        public void CustomInputEntry_shows_only_the_latest_value_set_from_outside()
+        {
+            var entry = new CustomInputEntry();
+            entry.Result = "0.\\dot{3}";
+            entry.Result = "0.\\dot{6}";
+            entry.AddText("7");
+            Assert.Equal("0.\\dot{6}\\dot{7}", entry.Result);
+            entry.Result = "1\\frac{2}{3}";
+            entry.Result = "5";
+            entry.AddText("6");
+            Assert.Equal("56", entry.Result);
+        }
+
+        [Fact]
+        public void Course_names_follow_the_course_id_and_wait_for_the_course_lists()
+        {
+            try
+            {
+                HomeworkCourse.HomeworkCourseList = new List<HomeworkCourse> { new HomeworkCourse(1, 1, "数学一", 0, 1), new HomeworkCourse(2, 1, "数学二", 0, 2) };
+                var info = new ClassInfo { CourseId = 1 };
+                Assert.Equal("数学一", info.CurrentBook);
+                info.CourseId = 2;
+                Assert.Equal("数学二", info.CurrentBook);
+
+                HomeworkCourse.CourseTypeList = new List<HomeworkCourseType>();
+                HomeworkCourse.CourseSubTypeList = new List<HomeworkCourseSubType>();
+                var course = HomeworkCourse.HomeworkCourseList[1];
+                Assert.Equal("数学二", course.ToString());
+                HomeworkCourse.CourseTypeList.Add(new HomeworkCourseType(1, "数学", 0));
+                HomeworkCourse.CourseSubTypeList.Add(new HomeworkCourseSubType(2, "二", 0));
+                Assert.Equal("二", course.ToString());
+            }
+            finally
+            {
+                (HomeworkCourse.HomeworkCourseList, HomeworkCourse.CourseTypeList, HomeworkCourse.CourseSubTypeList) = (null, null, null);
+            }
+        }
+
+        [Fact]
+        public void IntToBoolWithParameterConverter_writes_back_the_index_only_when_checked()
+        {
+            var converter = new IntToBoolWithParameterConverter();
+            Assert.Equal("2", converter.ConvertBack(true, typeof(int), "2", null));
+            Assert.Same(Binding.DoNothing, converter.ConvertBack(false, typeof(int), "2", null));
         }
     }
 }

@@ -74,9 +74,9 @@ namespace Math.Shared
                 {
                     foreach (var param in parameters)
                     {
-                        // Keys and values are appended without URL encoding, so a value containing
-                        // an ampersand, equals sign or space changes the parsed fields.
-                        bodyBuilder.AppendFormat("&{0}={1}", param.Key, param.Value);
+                        // Keys and values are URL encoded (a null value is sent empty), so an
+                        // ampersand, equals sign, plus sign or space stays part of its value.
+                        bodyBuilder.AppendFormat("&{0}={1}", Uri.EscapeDataString(param.Key), Uri.EscapeDataString(param.Value ?? string.Empty));
                     }
                 }
                 var msg = new HttpRequestMessage();

@@ -83,7 +83,7 @@ namespace Math.Student
         {
             get
             {
-                return new Command(() =>
+                return new Command(async () =>
                 {
                     // All three fields must be non-null to reach the checks. If OldPassword is
                     // null that is reported first; any other null is reported as an empty new
@@ -117,7 +117,7 @@ namespace Math.Student
                             { "old", OldPassword },
                             { "new", NewPassword }
                         };
-                            var res = RestService.SendRequest(postData, "common", "modify_password").Result;
+                            var res = await RestService.SendRequest(postData, "common", "modify_password");
                             if (res.Code == RequestResultCode.Success)
                             {
                                 CoreMethods.DisplayAlert("成功", "修改密码成功", "确定");

@@ -131,7 +131,7 @@ namespace Math.Student
                         try
                         {
                             myAnswerForSubmits = JsonConvert.DeserializeObject<List<CodeAnswerForSubmit>>(result.Data.ToString());
-                            MyAnswerText = "我的首次答案";
+                            Device.BeginInvokeOnMainThread(() => MyAnswerText = "我的首次答案");
                         }
                         catch
                         {
@@ -255,8 +255,8 @@ namespace Math.Student
                 return new FreshAwaitCommand((a, b) =>
                 {
                     // When the data came from the server, these objects are the ones passed in
-                    // initData, so the caller sees the "---" content.
-                    foreach (var anItem in this.Items)
+                    // initData, so the caller sees the "---" content. Items is null until loaded.
+                    foreach (var anItem in this.Items ?? new List<AnswerItemForDisplay>())
                     {
                         if (!anItem.RightAnswer.Editable)
                             anItem.RightAnswer.Content = $"---";

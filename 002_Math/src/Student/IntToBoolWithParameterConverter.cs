@@ -16,8 +16,8 @@ namespace Math.Student
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             // Returning the parameter lets a radio-style binding write the chosen index back when
-            // the control becomes true.
-            return parameter;
+            // the control becomes true; a control that becomes false writes nothing.
+            return (bool)value ? parameter : Binding.DoNothing;
         }
     }
 }

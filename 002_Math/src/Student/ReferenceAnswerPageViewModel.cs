@@ -171,6 +171,10 @@ namespace Math.Student {
                     } else {
                         // The stored answer is assigned but the answer box stays hidden until
                         // submit or a return from the answer screen reveals it.
+                        if(rightAnswer.ContentType == "2") {
+                            rightAnswer.Tag = rightAnswer.Content;
+                            rightAnswer.Content = "(点击查看)";
+                        }
                         Answer = rightAnswer;
                         ShowInputBox = true;
                     }

@@ -111,12 +111,18 @@ namespace Math.Student
             }
         }
 
+        /// <summary>
+        /// The handler of the latest instance; the static event holds only this one.
+        /// </summary>
+        private static Action _updatedHandler;
+
         public ScanPageViewModel()
         {
-            // Removing the handler first means a second construction cannot attach it twice. The
-            // event is static, so this instance stays referenced by it.
-            LoginInfo.Updated -= LoginInfo_Updated;
-            LoginInfo.Updated += LoginInfo_Updated;
+            // Removing the previous instance's handler first means a second construction leaves
+            // only its own attached, and the old instance is no longer held by the static event.
+            LoginInfo.Updated -= _updatedHandler;
+            _updatedHandler = LoginInfo_Updated;
+            LoginInfo.Updated += _updatedHandler;
         }
 
         public override void Init(object initData)

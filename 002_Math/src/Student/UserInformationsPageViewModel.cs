@@ -184,6 +184,8 @@ namespace Math.Student
             }
             catch (Exception)
             {
+                IsLoading = false;
+                await CoreMethods.DisplayAlert("错误", "设置头像失败", "确定");
             }
 
             if (Device.RuntimePlatform == Device.iOS)

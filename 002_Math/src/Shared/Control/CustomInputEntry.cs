@@ -72,7 +72,10 @@ namespace Math.Shared.Control
 
             string value = newValue.ToString();
 
-
+            // A value from outside replaces what is shown: the layout of the old value is torn
+            // down first, so each branch below builds its own from plain mode.
+            helper._inputType = InputContent.Normal;
+            helper.RecognizeLayout();
 
             // Markup such as "1.2\dot{3}\dot{4}" splits into "1.2" for the main label and the
             // repeating digits "34".
@@ -95,8 +98,7 @@ namespace Math.Shared.Control
 
                 var lowerTexts = value.Split(new char[] { '}' }, StringSplitOptions.RemoveEmptyEntries);
 
-                // Appends to the labels rather than replacing them, so a second external value
-                // adds to the digits already shown.
+                // The labels are new and empty, so they hold only this value's digits.
                 foreach (var lower in lowerTexts)
                 {
                     helper._lowerLabel.Text += lower;
@@ -135,8 +137,7 @@ namespace Math.Shared.Control
             }
 
 
-            // Plain values replace the main label only; any labels from a previous layout stay in
-            // place.
+            // Plain values need only the main label; the layout above has already gone.
             helper._normarlLabel.Text = value;
         }
 

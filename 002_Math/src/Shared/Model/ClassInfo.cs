@@ -155,8 +155,8 @@ namespace Math.Shared.Model
             {
                 if (_courseId == value) return;
                 _courseId = value;
-                // CurrentBook is raised, but a name already cached in _currentBook is kept, so the
-                // getter does not look it up again.
+                // The cached name belongs to the old course, so the getter looks the new one up.
+                _currentBook = String.Empty;
                 OnPropertyChanged(nameof(CurrentBook));
                 OnPropertyChanged(nameof(CourseId));
             }

@@ -8,11 +8,11 @@ namespace Math.Shared.Model
     public enum CodeContentType
     {
         /// <summary>
-        /// Video is 1 and Image, which comes next, is therefore 2, then PPT 3 and PDF 4. None is 0.
+        /// Video is 1, Image 2, then PPT 3 and PDF 4. None is 0.
         /// </summary>
         Video = 1, //我的视频
         None = 0,
-        Image,
+        Image = 2,
         PPT,
         PDF
     }

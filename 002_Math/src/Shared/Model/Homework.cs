@@ -96,12 +96,14 @@ namespace Math.Shared.Model
             {
                 // Computed once and cached. When CourseName equals the type name followed by the
                 // subtype name, only the subtype is shown: type "X", subtype "Y", course "XY"
-                // gives "Y". First throws if no type or subtype has a matching Id, which includes
-                // lists that are still empty.
+                // gives "Y". Until the lists are loaded and hold the type and subtype, CourseName
+                // is returned and nothing is cached.
                 if (string.IsNullOrEmpty(_shortName))
                 {
-                    var type = CourseTypeList.First(x => x.Id == TypeId).Name;
-                    var subType = CourseSubTypeList.First(x => x.Id == SubType).Name;
+                    var type = CourseTypeList?.FirstOrDefault(x => x.Id == TypeId)?.Name;
+                    var subType = CourseSubTypeList?.FirstOrDefault(x => x.Id == SubType)?.Name;
+                    if (type == null || subType == null)
+                        return CourseName;
                     if (CourseName == type + subType)
                         _shortName = subType;
                     else
@@ -170,8 +172,8 @@ namespace Math.Shared.Model
         }
 
         /// <summary>
-        /// async void. Any failure or non-success result leaves all three lists empty rather than
-        /// null, so the getters stop reloading.
+        /// async void. Any failure or non-success result leaves the lists unset, so the next read
+        /// of a getter loads them again.
         /// </summary>
         public static async void LoadCourseList()
         {
@@ -180,10 +182,11 @@ namespace Math.Shared.Model
             try
             {
                 var result = await RestService.SendRequest(null, "homework", "get_course");
-                if (result.Code == RequestResultCode.Success)
-                    listType = JsonConvert.DeserializeAnonymousType(result.Data.ToString(), listType);
+                if (result.Code != RequestResultCode.Success)
+                    return;
+                listType = JsonConvert.DeserializeAnonymousType(result.Data.ToString(), listType);
             }
-            catch { }
+            catch { return; }
             HomeworkCourseList = listType.course;
             CourseTypeList = listType.type;
             CourseSubTypeList = listType.sub;

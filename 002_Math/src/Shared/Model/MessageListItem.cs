@@ -176,10 +176,9 @@ namespace Math.Shared.Model
                 var now = DateTime.Now;
                 if (time.Date == now.Date)
                     return time.ToString("HH:mm");
-                // Counts only times less than 24 hours old. Yesterday at 09:00, seen at 10:00
-                // today, is 25 hours old and shows as a date. A time on a later date, with a
-                // negative difference, also shows "昨天".
-                if ((now - time).TotalDays <= 1)
+                // Any time on the day before today shows "昨天"; a time on a later date shows as a
+                // date.
+                if (time.Date == now.Date.AddDays(-1))
                     return "昨天";
                 // The year is shown only when it differs from the current one.
                 if (now.Year != time.Year)

@@ -571,7 +571,7 @@ namespace Math.Shared.Droid
                 if ((int)Build.VERSION.SdkInt >= 26)
                 {
                     intent.PutExtra(Android.Provider.Settings.ExtraAppPackage, context.PackageName);
-                    intent.PutExtra(Android.Provider.Settings.ExtraChannelId, context.ApplicationInfo.Uid);
+                    intent.PutExtra(Android.Provider.Settings.ExtraChannelId, channelId);
                 }
                 else if ((int)Build.VERSION.SdkInt >= 21)
                 {

@@ -37,7 +37,7 @@ namespace Math.Shared.Droid
         {
             var status = await Permissions.CheckStatusAsync<Permissions.Camera>();
 
-            return status != PermissionStatus.Granted;
+            return status == PermissionStatus.Granted;
         }
     }
 }

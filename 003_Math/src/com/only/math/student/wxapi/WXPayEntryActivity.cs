@@ -23,14 +23,15 @@ namespace com.only.math.student.wxapi
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.pay_result);
 
+            // Every instance, a recreated one too, can take WeChat's answer.
+            iwxapi = WXAPIFactory.CreateWXAPI(this, null);
+            iwxapi.RegisterApp(WePayStatics.APP_ID);
+            iwxapi.HandleIntent(Intent, this);
             // Payment starts only when PaymentServiceDroid has set OPEN_PAY; clearing it first
             // keeps a recreated activity from starting a second payment.
             if (WePayStatics.OPEN_PAY)
             {
                 WePayStatics.OPEN_PAY = false;
-                iwxapi = WXAPIFactory.CreateWXAPI(this, null);
-                iwxapi.RegisterApp(WePayStatics.APP_ID);
-                iwxapi.HandleIntent(Intent, this);
                 WePayStatics.StartPay(this);
             }
         }
