@@ -1,8 +1,6 @@
 // Stand-in for the app's REST backend, which can't be had: answers mobile.php?m=rest&c=..&a=.. as the app's
 // RestService sends it (URL-encoded form body, cookie session, reply {"Code":..,"Data":..}), serves the
 // agreement/privacy pages, the video page and the answer pictures (/images/<name>). State lives in State.cs.
-using System.Net;
-using System.Text;
 using System.Text.Encodings.Web;
 using System.Text.Json;
 
@@ -40,12 +38,12 @@ public static class Program
 
     static async Task<IResult> Handle(HttpContext http, State state)
     {
-        var query = Parse(http.Request.QueryString.Value?.TrimStart('?'));
-        var p = new Dictionary<string, string>(query);
-        if (HttpMethods.IsPost(http.Request.Method))
-            foreach (var kv in Parse(await new StreamReader(http.Request.Body, Encoding.UTF8).ReadToEndAsync()))
-                p[kv.Key] = kv.Value;
-        var ca = query.GetValueOrDefault("c") + "/" + query.GetValueOrDefault("a");
+        // The app URL-encodes its fields: ASP.NET Core's query and form readers decode them.
+        var p = http.Request.Query.ToDictionary(kv => kv.Key, kv => kv.Value.ToString());
+        var ca = p.GetValueOrDefault("c") + "/" + p.GetValueOrDefault("a");
+        if (http.Request.HasFormContentType)
+            foreach (var kv in await http.Request.ReadFormAsync())
+                p[kv.Key] = kv.Value.ToString();
         p.Remove("m"); p.Remove("c"); p.Remove("a");
         var baseUrl = $"{http.Request.Scheme}://{http.Request.Host}/";
         if (ca is "web/play_video" or "web/play_video_ios")
@@ -61,18 +59,6 @@ public static class Program
             r = (414, "参数错误");
         }
         return Results.Text(JsonSerializer.Serialize(new { r.Code, r.Data }, Json), "application/json; charset=utf-8");
-    }
-
-    // The app sends "&k=v&k=v", URL encoded: split on '&' and the first '=', then decode each side.
-    static Dictionary<string, string> Parse(string raw)
-    {
-        var d = new Dictionary<string, string>();
-        foreach (var part in (raw ?? "").Split('&', StringSplitOptions.RemoveEmptyEntries))
-        {
-            var i = part.IndexOf('=');
-            d[WebUtility.UrlDecode(i < 0 ? part : part[..i])] = i < 0 ? "" : WebUtility.UrlDecode(part[(i + 1)..]);
-        }
-        return d;
     }
 
     static IResult Page(string title, string text) => Results.Content(
