@@ -94,7 +94,11 @@ namespace Math.Tests
         [Fact]
         public void CustomInputEntry_shows_only_the_latest_value_set_from_outside()
         {
-            var entry = new CustomInputEntry();
+            // The control needs Forms set up, as the app's start does it.
+            AppHarness.NewDevice();
+            AppHarness.Launch();
+            AppHarness.Idle();
+            var entry = AppHarness.Ui(() => new CustomInputEntry());
             entry.Result = "0.\\dot{3}";
             entry.Result = "0.\\dot{6}";
             entry.AddText("7");
