@@ -5,7 +5,7 @@ using Com.Wellavio.Control.Wheelview;
 
 class Listener : Java.Lang.Object, IOnItemSelectedListener
 {
-    public void OnItemSelected(int p0) => Console.WriteLine("Listener told: " + p0);
+    public void OnItemSelected(int index) => Console.WriteLine("Listener told: " + index);
 }
 
 static class Program

@@ -42,7 +42,7 @@ namespace Com.Wellavio.Control
 		{
 			// A handle already exists when this peer is created for an existing Java object.
 			// Creating a second Java instance would orphan that one.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			var __id_ctor = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
@@ -58,21 +58,21 @@ namespace Com.Wellavio.Control
 		/// the callers.
 		/// </summary>
 		[global::Android.Runtime.Register ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "com.wellavio.control";
+		public const string ApplicationId = "com.wellavio.control";
 
 		[global::Android.Runtime.Register ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 
 		[global::Android.Runtime.Register ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 
 		[global::Android.Runtime.Register ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 
 		[global::Android.Runtime.Register ("VERSION_CODE")]
-		public const int VersionCode = (int) 1;
+		public const int VersionCode = 1;
 
 		[global::Android.Runtime.Register ("VERSION_NAME")]
-		public const string VersionName = (string) "1.0";
+		public const string VersionName = "1.0";
 	}
 }

@@ -25,7 +25,7 @@ using Platform = Xamarin.Essentials.Platform;
 
 namespace Math.Tests
 {
-    // The Android head (003/004) on the host stand-in: renderers, the touch effect and the platform services.
+    // The Android head (Math.Droid, RaldeVik) on the host stand-in: renderers, the touch effect and the platform services.
     public class AndroidTests
     {
         static IEnumerable<Element> All(Element e) => ((IElementController)e).LogicalChildren.SelectMany(All).Prepend(e);

@@ -3,14 +3,14 @@ using Xunit;
 
 namespace Math.Tests
 {
-    // The wheel picker binding (001) on the Android host stand-in: items, a selection and the listener told of it.
+    // The wheel picker binding (ComWellavioControl) on the Android host stand-in: items, a selection and the listener told of it.
     public class WheelViewTests
     {
         class Listener : Java.Lang.Object, IOnItemSelectedListener
         {
             public int Told = -1;
 
-            public void OnItemSelected(int p0) => Told = p0;
+            public void OnItemSelected(int index) => Told = index;
         }
 
         [Fact]

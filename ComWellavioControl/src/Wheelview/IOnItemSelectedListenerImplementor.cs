@@ -20,13 +20,13 @@ namespace Com.Wellavio.Control.Wheelview
 		}
 
 		public EventHandler<ItemSelectedEventArgs> Handler;
-		public void OnItemSelected (int p0)
+		public void OnItemSelected (int index)
 		{
 			// Copying the handler to a local means a handler removed between the null check and
 			// the call cannot cause a null call.
 			var __h = Handler;
 			if (__h != null)
-				__h (sender, new ItemSelectedEventArgs (p0));
+				__h (sender, new ItemSelectedEventArgs (index));
 		}
 
 		/// <summary>

@@ -7,7 +7,7 @@ namespace Com.Wellavio.Control.Wheelview
 	partial interface IOnItemSelectedListener {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.wellavio.control.wheelview']/interface[@name='OnItemSelectedListener']/method[@name='onItemSelected' and count(parameter)=1 and parameter[1][@type='int']]"
 		[Register ("onItemSelected", "(I)V", "GetOnItemSelected_IHandler:Com.Wellavio.Control.Wheelview.IOnItemSelectedListenerInvoker, Synolor.Native.Control.Android")]
-		void OnItemSelected (int p0);
+		void OnItemSelected (int index);
 	}
 
 	/// <summary>
@@ -84,23 +84,23 @@ namespace Com.Wellavio.Control.Wheelview
 			return cb_onItemSelected_I;
 		}
 
-		static void n_OnItemSelected_I (IntPtr jnienv, IntPtr native__this, int p0)
+		static void n_OnItemSelected_I (IntPtr jnienv, IntPtr native__this, int index)
 		{
 			// DoNotTransfer is used because the caller's JNI frame owns native__this.
 			global::Com.Wellavio.Control.Wheelview.IOnItemSelectedListener __this = global::Java.Lang.Object.GetObject<global::Com.Wellavio.Control.Wheelview.IOnItemSelectedListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.OnItemSelected (p0);
+			__this.OnItemSelected (index);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_onItemSelected_I;
-		public unsafe void OnItemSelected (int p0)
+		public unsafe void OnItemSelected (int index)
 		{
 			// The method ID is looked up on first use and cached. It stays valid while class_ref
 			// is held.
 			if (id_onItemSelected_I == IntPtr.Zero)
 				id_onItemSelected_I = JNIEnv.GetMethodID (class_ref, "onItemSelected", "(I)V");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
+			__args [0] = new JValue (index);
 			JNIEnv.CallVoidMethod (Handle, id_onItemSelected_I, __args);
 		}
 

@@ -44,12 +44,12 @@ namespace Com.Wellavio.Control.Wheelview
 
 			// The handle is already set when this peer wraps an existing Java object. In that
 			// case, creating another Java instance must be skipped.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			var __args = stackalloc JniArgumentValue [1];
 			// A null context is passed to the Java constructor as a null reference.
-			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 			// GetType() is passed so that a managed subclass gets its own Java type instantiated
 			// instead of the base WheelView class.
 			var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
@@ -66,11 +66,11 @@ namespace Com.Wellavio.Control.Wheelview
 		{
 			const string __id = "(Landroid/content/Context;Landroid/util/AttributeSet;)V";
 
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			var __args = stackalloc JniArgumentValue [2];
-			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 			__args [1] = new JniArgumentValue ((attributeset == null) ? IntPtr.Zero : ((global::Java.Lang.Object) attributeset).Handle);
 			var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
@@ -86,11 +86,11 @@ namespace Com.Wellavio.Control.Wheelview
 		{
 			const string __id = "(Landroid/content/Context;Landroid/util/AttributeSet;I)V";
 
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			var __args = stackalloc JniArgumentValue [3];
-			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 			__args [1] = new JniArgumentValue ((attributeset == null) ? IntPtr.Zero : ((global::Java.Lang.Object) attributeset).Handle);
 			__args [2] = new JniArgumentValue (defStyleAttr);
 			var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
@@ -110,8 +110,7 @@ namespace Com.Wellavio.Control.Wheelview
 
 				// Every read is a fresh nonvirtual JNI call to the Java getSelectedItem. Nothing
 				// is cached on the managed side.
-				var __rm = _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
 			}
 		}
 
@@ -381,18 +380,18 @@ namespace Com.Wellavio.Control.Wheelview
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.wellavio.control.wheelview']/class[@name='WheelView']/method[@name='setListener' and count(parameter)=1 and parameter[1][@type='com.wellavio.control.wheelview.OnItemSelectedListener']]"
 		[Register ("setListener", "(Lcom/wellavio/control/wheelview/OnItemSelectedListener;)V", "")]
-		public unsafe void SetListener (global::Com.Wellavio.Control.Wheelview.IOnItemSelectedListener OnItemSelectedListener)
+		public unsafe void SetListener (global::Com.Wellavio.Control.Wheelview.IOnItemSelectedListener listener)
 		{
 			const string __id = "setListener.(Lcom/wellavio/control/wheelview/OnItemSelectedListener;)V";
 
 			var __args = stackalloc JniArgumentValue [1];
 			// A null listener is sent as a null Java reference.
-			__args [0] = new JniArgumentValue ((OnItemSelectedListener == null) ? IntPtr.Zero : ((global::Java.Lang.Object) OnItemSelectedListener).Handle);
+			__args [0] = new JniArgumentValue ((listener == null) ? IntPtr.Zero : ((global::Java.Lang.Object) listener).Handle);
 			try {
 				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 			} finally {
 				// Keeps the listener peer and its handle alive until setListener has returned.
-				GC.KeepAlive (OnItemSelectedListener);
+				GC.KeepAlive (listener);
 			}
 		}
 
