@@ -161,11 +161,9 @@ namespace RaldeVik.Student.Droid
         {
             if (!_isCurTextColorEnabled && _strokeText != null)
             {
-                string stText = _strokeText.Text;
-                string curText = this.Text;
                 // The outline view's text is synced here since Text has no override; a redraw is
                 // posted so the new outline shows.
-                if (stText != curText)
+                if (_strokeText.Text != Text)
                 {
                     _strokeText.Text = Text;
                     this.PostInvalidate();

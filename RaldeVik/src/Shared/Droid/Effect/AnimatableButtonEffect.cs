@@ -17,7 +17,7 @@ namespace RaldeVik.Shared.Droid.Effect
         {
             // Falls back to the container when the element has no native control.
             var controlView = Control == null ? this.Container : this.Control;
-            var animatableEffect = (Math.Shared.Effect.AnimatableButtonEffect)this.Element.Effects.FirstOrDefault(e => e is Math.Shared.Effect.AnimatableButtonEffect);
+            var animatableEffect = this.Element.Effects.FirstOrDefault(e => e is Math.Shared.Effect.AnimatableButtonEffect);
             if (animatableEffect != default && controlView != null)
             {
                 controlView.Touch += View_Touch;

@@ -21,7 +21,7 @@ namespace RaldeVik.Shared.Droid.Effects
         {
             // Does nothing unless the element carries the shared switch effect; colours are read
             // through ChangeColorEffect attached properties.
-            var effect = (Math.Shared.Effect.ChangeColorSwitchEffect)Element.Effects.FirstOrDefault(e => e is Math.Shared.Effect.ChangeColorSwitchEffect);
+            var effect = Element.Effects.FirstOrDefault(e => e is Math.Shared.Effect.ChangeColorSwitchEffect);
             if (effect != null)
             {
                 //获取Forms上的属性
