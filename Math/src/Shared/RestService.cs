@@ -96,8 +96,7 @@ namespace Math.Shared
                 {
                     msg.RequestUri = new Uri(string.Format("{0}mobile.php?m=rest&c={1}&a={2}{3}", CommonConstant.URL_SERVER_DOMAIN, controller, action, string.Empty));
                     msg.Method = HttpMethod.Post;
-                    var content = new StringContent(bodyBuilder.ToString());
-                    msg.Content = content;
+                    msg.Content = new StringContent(bodyBuilder.ToString());
                     msg.Content.Headers.ContentType = new MediaTypeHeaderValue("application/x-www-form-urlencoded");
                 }
                 try
