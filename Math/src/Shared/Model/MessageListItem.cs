@@ -171,8 +171,7 @@ namespace Math.Shared.Model
             get
             {
                 // Integer division by 1000 before conversion: 1500000000123 becomes 1500000000.
-                var t = FromTime / 1000;
-                var time = t.ServerTimeToLocal();
+                var time = (FromTime / 1000).ServerTimeToLocal();
                 var now = DateTime.Now;
                 if (time.Date == now.Date)
                     return time.ToString("HH:mm");
