@@ -405,7 +405,7 @@ namespace Math.Shared.Control
                         // With no repeating digits left, deletes the last character of the main
                         // label, usually the decimal point, and returns to plain mode.
                         text = _normarlLabel.Text;
-                        _normarlLabel.Text = text = text.Remove(text.Length - 1);
+                        _normarlLabel.Text = text.Remove(text.Length - 1);
                         _inputType = InputContent.Normal;
                     }
                     break;
@@ -587,7 +587,7 @@ namespace Math.Shared.Control
         /// </summary>
         private Label AddLable(bool isSmall = true)
         {
-            var label = new Label()
+            return new Label()
             {
                 VerticalOptions = LayoutOptions.Center,
                 TextColor = Color.Black,
@@ -597,8 +597,6 @@ namespace Math.Shared.Control
                 HorizontalTextAlignment = TextAlignment.Center,
                 Text = string.Empty
             };
-
-            return label;
         }
 
         private void RecognizeLayout()
