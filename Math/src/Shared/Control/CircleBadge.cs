@@ -100,7 +100,7 @@ namespace Math.Shared.Control
                         control.IsVisible = true;
                         if (input > control.MaxNumber)
                         {
-                            control._label.Text = String.Concat(control.MaxNumber.ToString(), "+");
+                            control._label.Text = control.MaxNumber + "+";
                             // Skip the plain-number text below so the capped text stays.
                             return;
                         }
