@@ -66,16 +66,16 @@ namespace Math.Shared.Control
             // Runs before the value is stored; a null value leaves the labels as they were.
             if (newValue == null) return;
 
-            CustomInputEntry helper = bindable as CustomInputEntry;
-            if (helper._internalUpdating)
+            CustomInputEntry entry = bindable as CustomInputEntry;
+            if (entry._internalUpdating)
                 return;
 
             string value = newValue.ToString();
 
             // A value from outside replaces what is shown: the layout of the old value is torn
             // down first, so each branch below builds its own from plain mode.
-            helper._inputType = InputContent.Normal;
-            helper.RecognizeLayout();
+            entry._inputType = InputContent.Normal;
+            entry.RecognizeLayout();
 
             // Markup such as "1.2\dot{3}\dot{4}" splits into "1.2" for the main label and the
             // repeating digits "34".
@@ -84,27 +84,27 @@ namespace Math.Shared.Control
             {
                 // The repeating layout is built only when starting from plain mode, because
                 // building it twice would add a second set of labels.
-                if (helper._inputType == InputContent.Normal)
+                if (entry._inputType == InputContent.Normal)
                 {
-                    helper._inputType = InputContent.Repeating;
-                    helper.SetRepeatingLayout();
+                    entry._inputType = InputContent.Repeating;
+                    entry.SetRepeatingLayout();
                 }
 
-                helper._normarlLabel.Text = value.Substring(0, pos);
+                entry._normarlLabel.Text = value.Substring(0, pos);
 
                 // Drops the leading plain part, then strips each "\dot{" opener so that only
                 // digits and closing braces remain.
-                value = value.Remove(0, helper._normarlLabel.Text.Length).Replace("\\dot{", "");
+                value = value.Remove(0, entry._normarlLabel.Text.Length).Replace("\\dot{", "");
 
                 var lowerTexts = value.Split(new char[] { '}' }, StringSplitOptions.RemoveEmptyEntries);
 
                 // The labels are new and empty, so they hold only this value's digits.
                 foreach (var lower in lowerTexts)
                 {
-                    helper._lowerLabel.Text += lower;
+                    entry._lowerLabel.Text += lower;
                     // One dot goes over each repeating digit, keeping both labels the same length;
                     // RemoveEnd relies on this.
-                    helper._upperLabel.Text += ".";
+                    entry._upperLabel.Text += ".";
                 }
 
                 return;
@@ -115,30 +115,30 @@ namespace Math.Shared.Control
             pos = value.IndexOf("\\frac");
             if (pos >= 0)
             {
-                if (helper._inputType == InputContent.Normal)
+                if (entry._inputType == InputContent.Normal)
                 {
-                    helper._inputType = InputContent.Molecule;
-                    helper.SetFractionLayout();
+                    entry._inputType = InputContent.Molecule;
+                    entry.SetFractionLayout();
                 }
 
-                helper._normarlLabel.Text = value.Substring(0, pos);
+                entry._normarlLabel.Text = value.Substring(0, pos);
                 // After the openers are stripped, "3}4}" remains and splits on '}' into numerator
                 // and denominator.
-                value = value.Remove(0, helper._normarlLabel.Text.Length).Replace("\\frac{", "").Replace("{", "");
+                value = value.Remove(0, entry._normarlLabel.Text.Length).Replace("\\frac{", "").Replace("{", "");
 
                 var texts = value.Split(new char[] { '}' }, StringSplitOptions.RemoveEmptyEntries);
                 if (texts.Length > 0)
-                    helper._upperLabel.Text = texts[0];
+                    entry._upperLabel.Text = texts[0];
 
                 if (texts.Length > 1)
-                    helper._lowerLabel.Text = texts[1];
+                    entry._lowerLabel.Text = texts[1];
 
                 return;
             }
 
 
             // Plain values need only the main label; the layout above has already gone.
-            helper._normarlLabel.Text = value;
+            entry._normarlLabel.Text = value;
         }
 
         public static readonly BindableProperty ResultProperty =
@@ -615,12 +615,12 @@ namespace Math.Shared.Control
                         {
                             // Index goes back after each removal so that the next child, which
                             // slides into this slot, is still checked.
-                            for (int item = 0; item < _totalGrid.Children.Count; item++)
+                            for (int index = 0; index < _totalGrid.Children.Count; index++)
                             {
-                                if (_totalGrid.Children[item] != _normarlLabel)
+                                if (_totalGrid.Children[index] != _normarlLabel)
                                 {
-                                    _totalGrid.Children.RemoveAt(item);
-                                    item--;
+                                    _totalGrid.Children.RemoveAt(index);
+                                    index--;
                                 }
                             }
 
