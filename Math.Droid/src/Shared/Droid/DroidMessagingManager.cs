@@ -500,7 +500,7 @@ namespace Math.Shared.Droid
         /// </summary>
         private static bool IsBuildAndTargetO(Context context)
         {
-            return (int)Build.VERSION.SdkInt >= 26 && (int)context.ApplicationInfo.TargetSdkVersion >= 26;
+            return Build.VERSION.SdkInt >= BuildVersionCodes.O && context.ApplicationInfo.TargetSdkVersion >= BuildVersionCodes.O;
         }
     }
 
@@ -538,7 +538,7 @@ namespace Math.Shared.Droid
             var notificationManager = (NotificationManager)context.GetSystemService(Context.NotificationService);
             bool isAppNotificationEnabled = notificationManagerCompat.AreNotificationsEnabled();
 
-            if (notificationManager == null || (int)Build.VERSION.SdkInt < 26)
+            if (notificationManager == null || Build.VERSION.SdkInt < BuildVersionCodes.O)
             {
                 // Android 8.0 以上通过 notificationChannel设置是否启用推送通知，向下兼容
                 return isAppNotificationEnabled;
@@ -568,12 +568,12 @@ namespace Math.Shared.Droid
                 intent.SetAction("android.settings.APP_NOTIFICATION_SETTINGS");
                 // API 26+ uses the platform extras, API 21–25 the legacy keys; lower levels open
                 // the screen with no extras.
-                if ((int)Build.VERSION.SdkInt >= 26)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     intent.PutExtra(Android.Provider.Settings.ExtraAppPackage, context.PackageName);
                     intent.PutExtra(Android.Provider.Settings.ExtraChannelId, channelId);
                 }
-                else if ((int)Build.VERSION.SdkInt >= 21)
+                else if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
                 {
                     //适配5.0
                     intent.PutExtra("app_package", context.PackageName);

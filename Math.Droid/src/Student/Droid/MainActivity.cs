@@ -35,7 +35,7 @@ namespace Math.Student.Droid
             MathApp.ScreenHeight = ConvertPixelsToDp(Resources.DisplayMetrics.HeightPixels);
             // Sets the base activity's private status bar height to zero, trying both field names,
             // so no gap is left for a status bar in full screen.
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 //Fix for the space issue on Samsung devices
                 FieldInfo field = typeof(FormsAppCompatActivity).GetField("statusBarHeight", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -17,7 +17,7 @@ namespace Math.Shared.Droid.Renderers
         /// activity context.
         /// </summary>
         public static Context GetFixedContext(Context context)
-            => (int)Android.OS.Build.VERSION.SdkInt >= 21 && (int)Android.OS.Build.VERSION.SdkInt < 23
+            => Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop && Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.M
             ? context.CreateConfigurationContext(new Config())
             : context;
 
