@@ -550,7 +550,7 @@ namespace Math.Shared.Droid
                 channel = NotificationChannelCompat26.CreateNIMMessageNotificationChannel(context);
             }
             // 渠道通知启用且App通知启用
-            return isAppNotificationEnabled && channel != null && (int)channel.Importance != (int)NotificationImportance.None;
+            return isAppNotificationEnabled && channel != null && channel.Importance != NotificationImportance.None;
         }
 
         /**

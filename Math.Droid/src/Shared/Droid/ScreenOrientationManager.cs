@@ -15,10 +15,9 @@ namespace Math.Shared.Droid
         }
 
         /// <summary>
-        /// -1 is Android's unspecified orientation, so restoring before any ForceLandscape lets the
-        /// system choose.
+        /// Starts unspecified, so restoring before any ForceLandscape lets the system choose.
         /// </summary>
-        private ScreenOrientation _orientation = (ScreenOrientation)(-1);
+        private ScreenOrientation _orientation = ScreenOrientation.Unspecified;
 
         /// <summary>
         /// 强制切换至横屏
