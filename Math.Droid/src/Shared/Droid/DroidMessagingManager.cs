@@ -405,13 +405,12 @@ namespace Math.Shared.Droid
         private static void InitStatusBarNotificationConfig(SDKOptions options)
         {
             //load推送自定义通知栏样式配置
-            StatusBarNotificationConfig statusBarNotificationConfig = LoadStatusBarNotificationConfig();
-            options.StatusBarNotificationConfig = statusBarNotificationConfig;
+            options.StatusBarNotificationConfig = LoadStatusBarNotificationConfig();
         }
 
         private static StatusBarNotificationConfig LoadStatusBarNotificationConfig()
         {
-            StatusBarNotificationConfig notificationConfig = new StatusBarNotificationConfig
+            return new StatusBarNotificationConfig
             {
                 NotificationSmallIconId = Resource.Drawable.ic_app_logo,
                 NotificationFolded = true,
@@ -421,7 +420,6 @@ namespace Math.Shared.Droid
                 ShowBadge = true
                 // 其他选项见 StatusBarNotificationConfig 中的变量定义
             };
-            return notificationConfig;
         }
 
         /// <summary>
@@ -430,8 +428,7 @@ namespace Math.Shared.Droid
         /// <returns>三方推送厂商Push配置</returns>
         private static MixPushConfig BuildMixPushConfig()
         {
-            MixPushConfig pushConfig = new MixPushConfig();
-            return pushConfig;
+            return new MixPushConfig();
         }
     }
 

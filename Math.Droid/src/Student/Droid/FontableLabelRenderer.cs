@@ -51,11 +51,7 @@ namespace Math.Student.Droid
 
         void ChangeFont()
         {
-            var tf = string.IsNullOrEmpty(Element.FontFamily) ? Typeface.Default : FontManager.Current.GetTypeface(Element.FontFamily);
-
-
-
-            Control.Typeface = tf;
+            Control.Typeface = string.IsNullOrEmpty(Element.FontFamily) ? Typeface.Default : FontManager.Current.GetTypeface(Element.FontFamily);
         }
     }
 }

@@ -75,8 +75,7 @@ namespace Math.Student.Droid
         }
         private int ConvertPixelsToDp(float pixelValue)
         {
-            var dp = (int)((pixelValue) / Resources.DisplayMetrics.Density);
-            return dp;
+            return (int)(pixelValue / Resources.DisplayMetrics.Density);
         }
 
         /// <summary>

@@ -65,8 +65,6 @@ namespace Math.Shared.Droid.Renderers
                 int availableWidth = textWidth - this.PaddingLeft - this.PaddingRight;
                 int availableHeight = textHeight - this.PaddingBottom - this.PaddingTop;
 
-                int maxWidth = availableWidth;
-
                 //get current scale multipliers
                 float spacingMult = this.LineSpacingMultiplier;
                 float spacingAdd = this.LineSpacingExtra;
@@ -76,7 +74,7 @@ namespace Math.Shared.Droid.Renderers
                 int lineCount = 1;
                 while (targetTextSize > minTextSize)
                 {
-                    StaticLayout layout = new StaticLayout(text, testPaint, maxWidth, Android.Text.Layout.Alignment.AlignNormal, spacingMult, spacingAdd, true);
+                    StaticLayout layout = new StaticLayout(text, testPaint, availableWidth, Android.Text.Layout.Alignment.AlignNormal, spacingMult, spacingAdd, true);
                     // Height must be strictly less than the space left after padding; a layout
                     // that fills it exactly still shrinks.
                     if (layout.Height < availableHeight)

@@ -27,8 +27,7 @@ namespace Math.Shared.Droid.Renderers
                 Control.Alpha = 1.0f;
                 // Swaps in the app's own input background and keeps the field fully opaque, so
                 // faded parent styles don't show through.
-                int nBackgroundId = Resource.Drawable.form_edittext;
-                Control.Background = Resources.GetDrawable(nBackgroundId);
+                Control.Background = Resources.GetDrawable(Resource.Drawable.form_edittext);
                 Control.Gravity = GravityFlags.CenterVertical;
             }
             // Applies to every entry handled here, not only CustomEntry, so the keyboard offers
