@@ -146,28 +146,28 @@ namespace Math.Shared.Droid
             _callback = new System.WeakReference<IRequestCallback>(callback);
         }
 
-        public void OnException(Throwable p0)
+        public void OnException(Throwable exception)
         {
             if (_callback.TryGetTarget(out IRequestCallback callback))
             {
                 // Only the message is passed on; the Java stack trace is not.
-                callback.OnException(p0.Message);
+                callback.OnException(exception.Message);
             }
         }
 
-        public void OnFailed(int p0)
+        public void OnFailed(int code)
         {
             if (_callback.TryGetTarget(out IRequestCallback callback))
             {
-                callback.OnFailed(p0);
+                callback.OnFailed(code);
             }
         }
 
-        public void OnSuccess(Java.Lang.Object p0)
+        public void OnSuccess(Java.Lang.Object result)
         {
             if (_callback.TryGetTarget(out IRequestCallback callback))
             {
-                callback.OnSuccess(p0);
+                callback.OnSuccess(result);
             }
         }
     }
@@ -184,27 +184,27 @@ namespace Math.Shared.Droid
             _callback = new System.WeakReference<IRequestCallback>(callback);
         }
 
-        public void OnException(Throwable p0)
+        public void OnException(Throwable exception)
         {
             if (_callback.TryGetTarget(out IRequestCallback callback))
             {
-                callback.OnException(p0.Message);
+                callback.OnException(exception.Message);
             }
         }
 
-        public void OnFailed(int p0)
+        public void OnFailed(int code)
         {
             if (_callback.TryGetTarget(out IRequestCallback callback))
             {
-                callback.OnFailed(p0);
+                callback.OnFailed(code);
             }
         }
 
-        public void OnSuccess(Java.Lang.Object p0)
+        public void OnSuccess(Java.Lang.Object result)
         {
             if (_callback.TryGetTarget(out IRequestCallback callback))
             {
-                callback.OnSuccess(p0);
+                callback.OnSuccess(result);
             }
         }
     }
@@ -215,12 +215,12 @@ namespace Math.Shared.Droid
     /// </summary>
     class OnlineStateChangedCallback : Java.Lang.Object, INimOnlineStatusObserver
     {
-        public void OnlineStatusChanged(StatusCode p0)
+        public void OnlineStatusChanged(StatusCode status)
         {
-            if (p0 == StatusCode.Logined)
+            if (status == StatusCode.Logined)
             {
             }
-            else if (p0 == StatusCode.Kickout)
+            else if (status == StatusCode.Kickout)
             {
                 (Xamarin.Forms.Application.Current as MathApp).Relogin("您已被踢下线，请确认后重新登录!", true);
             }
@@ -239,10 +239,10 @@ namespace Math.Shared.Droid
             _reference = new System.WeakReference<IMessagingManager>(manager);
         }
 
-        public void OnNofity(CustomNotification p0)
+        public void OnNofity(CustomNotification notification)
         {
             // Notices without content are neither forwarded nor shown.
-            if (p0.Content == null)
+            if (notification.Content == null)
             {
                 return;
             }
@@ -257,8 +257,8 @@ namespace Math.Shared.Droid
                 // Content must be MessageAttach JSON; malformed content throws here, before
                 // anything is shown. Time is then taken from the notice, overriding any value in
                 // the payload.
-                MessageAttach attach = JsonConvert.DeserializeObject<MessageAttach>(p0.Content);
-                attach.Time = p0.Time;
+                MessageAttach attach = JsonConvert.DeserializeObject<MessageAttach>(notification.Content);
+                attach.Time = notification.Time;
                 observer.OnSysNotificationReceived(attach);
                 BuildNotification(attach);
             }
