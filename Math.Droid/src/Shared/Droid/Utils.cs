@@ -45,24 +45,24 @@ namespace Math.Shared.Droid
         /// </summary>
         public static string GetDeviceInfo()
         {
-            string MOBILE_INFO = Build.Brand;
-            if (string.IsNullOrEmpty(MOBILE_INFO))
+            string brand = Build.Brand;
+            if (string.IsNullOrEmpty(brand))
             {
                 return "navigationbar_is_min";
             }
-            if (string.Compare(MOBILE_INFO, "HUAWEI", true) == 0)
+            if (string.Compare(brand, "HUAWEI", true) == 0)
             {
                 return "navigationbar_is_min";
             }
-            else if (string.Compare(MOBILE_INFO, "XIAOMI", true) == 0)
+            else if (string.Compare(brand, "XIAOMI", true) == 0)
             {
                 return "force_fsg_nav_bar";
             }
-            else if (string.Compare(MOBILE_INFO, "VIVO", true) == 0)
+            else if (string.Compare(brand, "VIVO", true) == 0)
             {
                 return "navigation_gesture_on";
             }
-            else if (string.Compare(MOBILE_INFO, "OPPO", true) == 0)
+            else if (string.Compare(brand, "OPPO", true) == 0)
             {
                 return "navigation_gesture_on";
             }

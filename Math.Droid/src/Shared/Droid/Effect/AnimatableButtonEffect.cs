@@ -20,8 +20,8 @@ namespace Math.Shared.Droid.Effect
         {
             // Layouts have no native Control, so the container takes the touch handler instead.
             var target = (Control == null) ? Container : Control;
-            var c = Element.Effects.FirstOrDefault(e => e is Math.Shared.Effect.AnimatableButtonEffect);
-            if (c != null&&target!= null)
+            var effect = Element.Effects.FirstOrDefault(e => e is Math.Shared.Effect.AnimatableButtonEffect);
+            if (effect != null&&target!= null)
             {
                 target.Touch += View_Touch;
             }

@@ -22,17 +22,17 @@ namespace Math.Shared.Droid.Effects
         protected override void OnAttached()
         {
             //取得Android原生对象
-            var c = Element.Effects.FirstOrDefault(e => e is Math.Shared.Effect.ChangeColorSwitchEffect);
-            if (c != null)
+            var effect = Element.Effects.FirstOrDefault(e => e is Math.Shared.Effect.ChangeColorSwitchEffect);
+            if (effect != null)
             {
                 //变更颜色
                 Xamarin.Forms.Color trueColor = ChangeColorEffect.GetTrueColor(Element);
                 Xamarin.Forms.Color falseColor = ChangeColorEffect.GetFalseColor(Element);
                 var backgroundStyle = ChangeColorEffect.GetThumbBackground(Element);
-                var switch_control = this.Control as SwitchCompat;
+                var switchControl = this.Control as SwitchCompat;
                 // The empty state set matches any state, so it has to come after StateChecked to
                 // act as the unchecked colour.
-                switch_control.TrackTintList = new Android.Content.Res.ColorStateList
+                switchControl.TrackTintList = new Android.Content.Res.ColorStateList
                 (
                     new int[][] {
                     new int[] { Android.Resource.Attribute.StateChecked },
@@ -47,18 +47,18 @@ namespace Math.Shared.Droid.Effects
                 // colour.
                 if (backgroundStyle == null)
                 {
-                    switch_control.ThumbDrawable.SetColorFilter(Android.Graphics.Color.White, PorterDuff.Mode.Multiply);
+                    switchControl.ThumbDrawable.SetColorFilter(Android.Graphics.Color.White, PorterDuff.Mode.Multiply);
                     return;
                 }
                 // A value starting with "#" is read as a hex tint; any other value is taken as a
                 // drawable resource name and replaces the thumb.
                 if (backgroundStyle.StartsWith("#"))
                 {
-                    switch_control.ThumbDrawable.SetColorFilter(Xamarin.Forms.Color.FromHex(backgroundStyle).ToAndroid(), PorterDuff.Mode.Multiply);
+                    switchControl.ThumbDrawable.SetColorFilter(Xamarin.Forms.Color.FromHex(backgroundStyle).ToAndroid(), PorterDuff.Mode.Multiply);
                 }
                 else
                 {
-                   switch_control.ThumbDrawable = global::Android.App.Application.Context.GetDrawable(ResourceManager.GetDrawableByName(backgroundStyle));
+                   switchControl.ThumbDrawable = global::Android.App.Application.Context.GetDrawable(ResourceManager.GetDrawableByName(backgroundStyle));
                 }
             }
 

@@ -47,14 +47,14 @@ namespace Math.Shared.Droid.Renderers
             // Clears all web view cookies, then copies in the REST client's cookies for the server
             // domain, so pages open with the same login as the API calls.
             cookieManager.RemoveAllCookie();
-            var cookie = RestService.GetCookie();
-            var stringCookies = cookie.GetCookies(new System.Uri(CommonConstant.URL_SERVER_DOMAIN));
-            var count = stringCookies.Count;
+            var cookieContainer = RestService.GetCookie();
+            var serverCookies = cookieContainer.GetCookies(new System.Uri(CommonConstant.URL_SERVER_DOMAIN));
+            var count = serverCookies.Count;
             for (var i = 0; i < count; i++)
             {
-                var value = stringCookies[i].Value;
-                var domain = stringCookies[i].Domain;
-                var name = stringCookies[i].Name;
+                var value = serverCookies[i].Value;
+                var domain = serverCookies[i].Domain;
+                var name = serverCookies[i].Name;
 
                 cookieManager.SetCookie(domain, name + "=" + value);
             }
