@@ -35,7 +35,7 @@ namespace Math.Shared.Droid
         public static bool NavigationGestureEnabled(Context context)
         {
             // A missing setting reads as 0, meaning gestures off; any non-zero value counts as on.
-            int val = Settings.Global.GetInt(context.ContentResolver, GetDeviceInfo(), 0);
+            int val = Settings.Global.GetInt(context.ContentResolver, GetNavigationGestureSettingKey(), 0);
             return val != 0;
         }
 
@@ -43,7 +43,7 @@ namespace Math.Shared.Droid
         /// Picks the Settings.Global key the brand uses for its gesture flag. Brands match
         /// case-insensitively; empty and unknown brands share Huawei's key.
         /// </summary>
-        public static string GetDeviceInfo()
+        public static string GetNavigationGestureSettingKey()
         {
             string brand = Build.Brand;
             if (string.IsNullOrEmpty(brand))
