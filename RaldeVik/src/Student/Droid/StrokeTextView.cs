@@ -22,7 +22,7 @@ namespace RaldeVik.Student.Droid
         /// Above API 28 the mCurTextColor field cannot be set by reflection, so the second TextView
         /// path is used instead.
         /// </summary>
-        static bool _isCurTextColorEnabled = (int)global::Android.OS.Build.VERSION.SdkInt <= 28;
+        static bool _isCurTextColorEnabled = global::Android.OS.Build.VERSION.SdkInt <= global::Android.OS.BuildVersionCodes.P;
         private TextView _strokeText;
         private Android.Graphics.Color _textColor = Android.Graphics.Color.White;
         private Android.Graphics.Color _strokeColor = Android.Graphics.Color.Black;
