@@ -105,10 +105,10 @@ namespace Math.Student
         {
             get
             {
-                return new FreshAwaitCommand(async (a, b) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                     {
                         await (this.CoreMethods as PopupablePageModelCoreMethods).PopPopupPageModel(new MessageResult(null, _initData.ContentType));
-                        b.SetResult(true);
+                        tcs.SetResult(true);
                     });
             }
         }
@@ -116,10 +116,10 @@ namespace Math.Student
         {
             get
             {
-                return new FreshAwaitCommand(async (a, b) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                     {
                         await (this.CoreMethods as PopupablePageModelCoreMethods).PopPopupPageModel(new MessageResult(false, _initData.ContentType));
-                        b.SetResult(true);
+                        tcs.SetResult(true);
                     });
             }
         }
@@ -127,10 +127,10 @@ namespace Math.Student
         {
             get
             {
-                return new FreshAwaitCommand(async (a, b) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                     {
                         await (this.CoreMethods as PopupablePageModelCoreMethods).PopPopupPageModel(new MessageResult(true, _initData.ContentType));
-                        b.SetResult(true);
+                        tcs.SetResult(true);
                     });
             }
         }

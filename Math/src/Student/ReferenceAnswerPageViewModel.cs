@@ -234,9 +234,9 @@ namespace Math.Student {
 
         public ICommand ClosedCommand {
             get {
-                return new FreshAwaitCommand(async (a, b) => {
+                return new FreshAwaitCommand(async (obj, tcs) => {
                     await CoreMethods.PopPageModel();
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }
@@ -304,19 +304,19 @@ namespace Math.Student {
         }
         public ICommand QuestionCommand {
             get {
-                return new FreshAwaitCommand(async (a, b) => {
+                return new FreshAwaitCommand(async (obj, tcs) => {
                     await CoreMethods.PushPageModel<AnalysisAnswerPageViewModel>(new object[] {
                         "题目",
                         _initData.QuestionPictureList[0].Url,
                         Title
                     }, true);
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }
         public ICommand AnalysisCommand {
             get {
-                return new FreshAwaitCommand(async (a, b) => {
+                return new FreshAwaitCommand(async (obj, tcs) => {
                     // Records a picture solution view (is_pic 1, duration 0) before opening it;
                     // the page opens whatever the request returns.
                     await RestService.SendRequest(new Dictionary<string, string> {
@@ -329,25 +329,25 @@ namespace Math.Student {
                         _initData.AnalysPictureList[0].Url,
                         Title
                     }, true);
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }
         public ICommand VideoCommand {
             get {
-                return new FreshAwaitCommand(async (a, b) => {
+                return new FreshAwaitCommand(async (obj, tcs) => {
                     // When the Wi-Fi-only setting is on and no Wi-Fi connection is listed, the
                     // student must confirm mobile data use.
                     if(Settings.WifiSwitch && !CrossConnectivity.Current.ConnectionTypes.Contains(Plugin.Connectivity.Abstractions.ConnectionType.WiFi)) {
                         if(!await CoreMethods.DisplayAlert("提示", "当前处于非WIFI网络，观看视频会耗费流量，继续吗？", "继续", "取消")) {
-                            b.SetResult(true);
+                            tcs.SetResult(true);
                             return;
                         }
                     }
                     // iOS uses a separate play action; the first listed video id is appended as
                     // the vid parameter.
                     await CoreMethods.PushPageModel<WebPageViewModel>(string.Format("{0}mobile.php?m=rest&c={1}&a={2}{3}", CommonConstant.URL_SERVER_DOMAIN, "web", Device.RuntimePlatform == "iOS" ? "play_video_ios" : "play_video", "&vid=" + _initData.AnalysVideoList[0].VideoId), true);
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }

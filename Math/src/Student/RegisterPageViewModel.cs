@@ -115,9 +115,9 @@ namespace Math.Student {
 
         public ICommand ClosedCommand {
             get {
-                return new FreshAwaitCommand(async (a, b) => {
+                return new FreshAwaitCommand(async (obj, tcs) => {
                     await CoreMethods.PopPageModel(null, true, false);
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }

@@ -399,11 +399,11 @@ namespace Math.Student
         {
             get
             {
-                return new FreshAwaitCommand((s, tsc) =>
+                return new FreshAwaitCommand((obj, tcs) =>
                 {
                     CoreMethods.PushPageModel<UserInformationsPageViewModel>(Student);
 
-                    tsc.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }
@@ -412,11 +412,11 @@ namespace Math.Student
         {
             get
             {
-                return new FreshAwaitCommand((s, tsc) =>
+                return new FreshAwaitCommand((obj, tcs) =>
                 {
                     CoreMethods.PushPageModel<GoodsListPageViewModel>(Student, true);
 
-                    tsc.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }

@@ -18,7 +18,7 @@ namespace Math.Student
         {
             get
             {
-                return new FreshAwaitCommand(async (t, s) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                 {
                 });
             }
@@ -28,7 +28,7 @@ namespace Math.Student
         {
             get
             {
-                return new FreshAwaitCommand(async (t, s) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                 {
                 });
             }

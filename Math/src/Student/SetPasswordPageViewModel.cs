@@ -162,11 +162,11 @@ namespace Math.Student
         {
             get
             {
-                return new FreshAwaitCommand(async (a, b) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                 {
                     await CoreMethods.PopPageModel(null, true, false);
 
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }

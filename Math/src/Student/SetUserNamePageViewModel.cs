@@ -42,11 +42,11 @@ namespace Math.Student
         {
             get
             {
-                return new FreshAwaitCommand(async (a, b) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                 {
                     await CoreMethods.PopPageModel(null, true);
 
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }
@@ -58,7 +58,7 @@ namespace Math.Student
         {
             get
             {
-                return new FreshAwaitCommand(async (a, b) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                 {
                     // UserName is null if Init received null, and Trim then throws.
                     UserName = UserName.Trim();
@@ -66,7 +66,7 @@ namespace Math.Student
                     {
                         await CoreMethods.DisplayAlert("提示", "昵称只能由2-15个汉字、字母、数字组成", "确定");
 
-                        b.SetResult(true);
+                        tcs.SetResult(true);
                         return;
                     }
 
@@ -74,7 +74,7 @@ namespace Math.Student
                     // failure or exception the page just stays open.
                     DependencyService.Get<IMessagingManager>().UpdateUserName(UserName, this);
 
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }

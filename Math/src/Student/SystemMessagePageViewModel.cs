@@ -200,7 +200,7 @@ namespace Math.Student
             IsLoading = false;
         }
 
-        public System.Windows.Input.ICommand ClosedCommand => new FreshAwaitCommand(async (i, tcs) =>
+        public System.Windows.Input.ICommand ClosedCommand => new FreshAwaitCommand(async (obj, tcs) =>
         {
             GlobalData.Current.RaiseReadMessage(sessionId);
 

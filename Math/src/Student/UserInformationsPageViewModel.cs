@@ -112,19 +112,19 @@ namespace Math.Student
             }
         }
 
-        public ICommand ClosedCommand => new FreshAwaitCommand(async (a,b)=>
+        public ICommand ClosedCommand => new FreshAwaitCommand(async (obj, tcs)=>
         {
             // Closing is blocked while an avatar upload is pending, so the callbacks still have a
             // live page to alert on.
             if (!IsLoading)
                 await CoreMethods.PopPageModel();
-            b.SetResult(true);
+            tcs.SetResult(true);
         });
 
-        public ICommand ChangePassword => new FreshAwaitCommand(async (o, t) =>
+        public ICommand ChangePassword => new FreshAwaitCommand(async (obj, tcs) =>
         {
             await this.CoreMethods.PushPageModel<ChangePasswordPageViewModel>(Student.Username);
-            t.SetResult(true);
+            tcs.SetResult(true);
         });
         public ICommand SetHeaderCommand => new FreshAwaitCommand(async (obj, tcs) =>
         {
@@ -241,13 +241,13 @@ namespace Math.Student
             DependencyService.Get<IMessagingManager>().UpdateAvatar(file, this);
         }
 
-        public ICommand SetNameCommand => new FreshAwaitCommand((s, tsc) =>
+        public ICommand SetNameCommand => new FreshAwaitCommand((obj, tcs) =>
         {
             CoreMethods.PushPageModel<SetUserNamePageViewModel>(Student.Name, true);
-            tsc.SetResult(true);
+            tcs.SetResult(true);
         });
 
-        public ICommand LogoffCommand => new FreshAwaitCommand(async (a,b)=>
+        public ICommand LogoffCommand => new FreshAwaitCommand(async (obj, tcs)=>
         {
             await CoreMethods.PushPageModel<MessagePageViewModel>(new MessageInitData()
             {
@@ -257,7 +257,7 @@ namespace Math.Student
                 ConfirmButtonText = "确 认",
                 ContentType = MessageContentType.AskForLogoff
             }, true, false);
-            b.SetResult(true);
+            tcs.SetResult(true);
         });
 
         public ICommand AgreementCommand => new FreshAwaitCommand(async (obj, tcs) =>
