@@ -1,5 +1,4 @@
 using System;
-using System.Threading.Tasks;
 using System.Windows.Input;
 using FreshMvvm;
 using Math.Shared.Service;
@@ -93,7 +92,7 @@ namespace Math.Student
         /// 关闭命令
         /// </summary>
         public ICommand ClosedCommand => 
-            new FreshAwaitCommand(new Action<object, TaskCompletionSource<bool>>(async (a, b) =>
+            new FreshAwaitCommand(async (obj, tcs) =>
             {
                 // Only an agreement that must be accepted asks first; choosing "再想想" completes the
                 // command and leaves the popup open.
@@ -102,7 +101,7 @@ namespace Math.Student
                     if (!await CoreMethods.DisplayAlert("提示", "不同意用户协议内容将无法正常使用本应用，确定退出吗？",
                         "退出", "再想想"))
                     {
-                        b.SetResult(true);
+                        tcs.SetResult(true);
                         return;
                     }
                 }
@@ -113,26 +112,26 @@ namespace Math.Student
                 // The cast assumes CoreMethods is PopupablePageModelCoreMethods; the struct is
                 // passed by value, so the caller gets this copy with Result set.
                 await (CoreMethods as PopupablePageModelCoreMethods).PopPopupPageModel(_initData);
-                b.SetResult(true);
-            }));
+                tcs.SetResult(true);
+            });
 
         /// <summary>
         /// 同意协议
         /// </summary>
         public ICommand AgreeCommand =>
-            new FreshAwaitCommand(new Action<object, TaskCompletionSource<bool>>(async (object obj, TaskCompletionSource<bool> tcs) =>
+            new FreshAwaitCommand(async (obj, tcs) =>
             {
                 _initData.Result = true;
                 Closing?.Invoke();
                 await (CoreMethods as PopupablePageModelCoreMethods).PopPopupPageModel(_initData);
                 tcs.SetResult(true);
-            }));
+            });
 
         /// <summary>
         /// 显示内容
         /// </summary>
         public ICommand ContentCommand =>
-            new FreshAwaitCommand(new Action<object, TaskCompletionSource<bool>>((obj, tcs) =>
+            new FreshAwaitCommand((obj, tcs) =>
             {
                 var index = Convert.ToInt32(obj);
                 // An index past the end of Urls, or the index already shown, leaves Url unchanged.
@@ -143,7 +142,7 @@ namespace Math.Student
                     Url = _initData.Urls[index];
                 }
                 tcs.SetResult(true);
-            }));
+            });
 
         public override void Init(object initData)
         {
