@@ -15,7 +15,7 @@ namespace Math.Student {
         /// The number the last code was sent to; checking and account creation use this, so editing
         /// the number afterwards needs a new code.
         /// </summary>
-        private string _verifiedName = string.Empty;
+        private string _verifiedAccount = string.Empty;
         private CustomTimer _buttonTimer;
         private int _timerCounter;
 
@@ -130,7 +130,7 @@ namespace Math.Student {
                         return;
                     }
                     // Trims the number before checking it and writes it back so later comparisons
-                    // with _verifiedName see the same text.
+                    // with _verifiedAccount see the same text.
                     Account = string.IsNullOrEmpty(Account) ? string.Empty : Account.Trim();
                     if(string.IsNullOrEmpty(Account) || !CommonConstant.CheckMobilephone(Account)) {
                         await CoreMethods.DisplayAlert("错误", "请输入正确的手机号", "确定");
@@ -165,7 +165,7 @@ namespace Math.Student {
                         IsSendable = false;
                         // Saved only after a successful send, so NextStep needs a code actually
                         // sent to this exact number.
-                        _verifiedName = Account;
+                        _verifiedAccount = Account;
                     }
                     tcs.SetResult(true);
                 });
@@ -175,7 +175,7 @@ namespace Math.Student {
             get {
                 return new FreshAwaitCommand(async (obj, tcs) => {
                     // A changed or never-sent number needs a new code before the code check.
-                    if(string.IsNullOrEmpty(_verifiedName) || _verifiedName != Account) {
+                    if(string.IsNullOrEmpty(_verifiedAccount) || _verifiedAccount != Account) {
                         await CoreMethods.DisplayAlert("错误", "需要重新发送验证码", "确定");
                         tcs.SetResult(true);
                         return;
@@ -219,14 +219,14 @@ namespace Math.Student {
                         return;
                     }
                     var result = await RestService.SendRequest(new Dictionary<string, string> {
-                        {"account", _verifiedName},
+                        {"account", _verifiedAccount},
                         {"password", Password},
                         {"name", UserName}
                     }, "account", "add_student");
                     if(result.Code == RequestResultCode.Success) {
                         await CoreMethods.DisplayAlert("成功", "注册成功，请登录", "确定");
                         // Returns the registered number to the previous page.
-                        await CoreMethods.PopPageModel(_verifiedName, true, false);
+                        await CoreMethods.PopPageModel(_verifiedAccount, true, false);
                     } else {
                         await CoreMethods.DisplayAlert("错误", result.Data.ToString(), "确定");
                     }

@@ -24,7 +24,7 @@ namespace Math.Student
         /// The phone number the SMS code was sent to. The later steps compare against it and send
         /// it in place of whatever is currently in Account.
         /// </summary>
-        private string _verifiedName = string.Empty;
+        private string _verifiedAccount = string.Empty;
 
         private string _account;
 
@@ -237,7 +237,7 @@ namespace Math.Student
 
                     IsSendable = false;
 
-                    _verifiedName = Account;
+                    _verifiedAccount = Account;
 
                     tcs.SetResult(true);
                 });
@@ -253,10 +253,10 @@ namespace Math.Student
             {
                 return new FreshAwaitCommand(async (obj, tcs) =>
                 {
-                    // The code was sent to _verifiedName, so editing the phone after sending is
+                    // The code was sent to _verifiedAccount, so editing the phone after sending is
                     // rejected. Before any send this is string.Empty, which matches only an empty
                     // Account.
-                    if (_verifiedName != Account)
+                    if (_verifiedAccount != Account)
                     {
                         await CoreMethods.DisplayAlert("错误", "请使用刚刚输入的手机号码", "确定");
                         tcs.SetResult(true);
@@ -311,12 +311,12 @@ namespace Math.Student
 
                     if (Password == Password1)
                     {
-                        // The reset uses _verifiedName, not Account, so it targets the number that
+                        // The reset uses _verifiedAccount, not Account, so it targets the number that
                         // received the verified code.
                         var result = await RestService.SendRequest(new Dictionary<string, string>
                         {
                             {"role","5"},
-                            {"account", _verifiedName},
+                            {"account", _verifiedAccount},
                             {"password", Password},
                         }, "account", "reset_password");
 
@@ -324,12 +324,12 @@ namespace Math.Student
                         {
                             await CoreMethods.DisplayAlert("成功", "密码重置成功，请登录", "确定");
 
-                            Settings.LastUsername = _verifiedName;
+                            Settings.LastUsername = _verifiedAccount;
                             // Any stored password is cleared after a reset so it is not reused at
                             // login. The verified number is returned to the previous page.
                             Settings.LastPassword = string.Empty;
 
-                            await CoreMethods.PopPageModel(_verifiedName, true, false);
+                            await CoreMethods.PopPageModel(_verifiedAccount, true, false);
                         }
                         else
                         {
