@@ -52,13 +52,13 @@ namespace Math.Student
 
         void TapGestureRecognizer_Tapped(object sender, EventArgs e)
         {
-            var t = sender as TitleView;
+            var entry = sender as TitleView;
 
             // A visible entry only takes focus, which opens the keyboard through FocusChanged. The
             // hide-and-clear path below runs only for an entry that is not visible.
-            if (t.IsVisible)
+            if (entry.IsVisible)
             {
-                t.IsOnFocused = true;
+                entry.IsOnFocused = true;
 
                 return;
             }
@@ -71,7 +71,7 @@ namespace Math.Student
 
             _wordKeyboard.IsVisible = false;
 
-            SetGridHeight();
+            SetKeyboardWidth();
         }
 
         void _wordKeyboard_KeyPressed(object sender, int e)
@@ -79,7 +79,7 @@ namespace Math.Student
             if (e == (int)Key.Close || e == (int)Key.Submit)
             {
                 _wordKeyboard.IsVisible = false;
-                SetGridHeight();
+                SetKeyboardWidth();
                 if (_wordKeyboard.CurrentEntry != null)
                 {
                     _wordKeyboard.CurrentEntry.IsOnFocused = false;
@@ -91,7 +91,7 @@ namespace Math.Student
         void Submit_Tapped(object sender, EventArgs e)
         {
             _wordKeyboard.IsVisible = false;
-            SetGridHeight();
+            SetKeyboardWidth();
             if (_wordKeyboard.CurrentEntry != null)
             {
                 _wordKeyboard.CurrentEntry.IsOnFocused = false;
@@ -159,18 +159,18 @@ namespace Math.Student
             // Submit or the submit button hides it.
             if (e == true)
             {
-                var t = sender as TitleView;
-                _wordKeyboard.CurrentEntry = t;
+                var entry = sender as TitleView;
+                _wordKeyboard.CurrentEntry = entry;
                 _wordKeyboard.IsVisible = true;
-                SetGridHeight();
+                SetKeyboardWidth();
             }
         }
 
         /// <summary>
-        /// Despite the name, this sets the width of the keyboard column from the keyboard's current
-        /// visibility, so call it after every visibility change.
+        /// Sets the width of the keyboard column from the keyboard's current visibility, so call it
+        /// after every visibility change.
         /// </summary>
-        void SetGridHeight()
+        void SetKeyboardWidth()
         {
             if (_wordKeyboard.IsVisible)
             {
