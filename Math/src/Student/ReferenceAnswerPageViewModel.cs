@@ -97,13 +97,13 @@ namespace Math.Student {
             }
         }
 
-        private AnswerBlankItem _amswer = new AnswerBlankItem();
+        private AnswerBlankItem _answer = new AnswerBlankItem();
         public AnswerBlankItem Answer {
-            get { return _amswer; }
+            get { return _answer; }
             set {
-                if(Equals(_amswer, value))
+                if(Equals(_answer, value))
                     return;
-                _amswer = value;
+                _answer = value;
                 RaisePropertyChanged();
             }
         }
