@@ -150,13 +150,13 @@ namespace Math.Student
                         // raw content and keeps navigation off.
                         try
                         {
-                            var cd = JsonConvert.DeserializeObject<CommonMessageContentDetails>(data.Content);
-                            data.Content = cd.DisplayContent;
+                            var details = JsonConvert.DeserializeObject<CommonMessageContentDetails>(data.Content);
+                            data.Content = details.DisplayContent;
                             // Only content type 1 carries details to hand back on the action, so
                             // only then is navigation allowed.
-                            if (cd.ContentType == 1)
+                            if (details.ContentType == CommonMessageContentDetails.TYPE_URL)
                             {
-                                _messageDetails = cd;
+                                _messageDetails = details;
                                 CanNavigate = true;
                             }
                         }
