@@ -57,7 +57,7 @@ namespace Math.Student
         {
             // Only keys whose StyleId names a MathKeyboardInput member reach the keyboard.
             // Function keys use numeric StyleIds and are never wired to this handler.
-            if (Enum.TryParse(((sender as KeyboardButton).StyleId), out MathKeyboardInput result))
+            if (Enum.TryParse((sender as KeyboardButton).StyleId, out MathKeyboardInput result))
             {
                 _mathKeyboard.KeyPress(result);
             }
@@ -154,7 +154,7 @@ namespace Math.Student
             }
         }
 
-        private void ang(object s, EventArgs e)
+        private void RedrawCanvas(object sender, EventArgs e)
         {
             _skView.InvalidateSurface();
         }
