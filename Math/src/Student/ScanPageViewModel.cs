@@ -258,9 +258,9 @@ namespace Math.Student
                         return;
                     }
 
-                    var ret = await DependencyService.Get<INativeFunctions>().RequestZxingPermission();
+                    var granted = await DependencyService.Get<INativeFunctions>().RequestZxingPermission();
 
-                    if (!ret)
+                    if (!granted)
                     {
                         await CoreMethods.DisplayAlert("", "获取相机权限失败，无法扫码", "确定");
 
