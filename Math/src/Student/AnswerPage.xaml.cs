@@ -71,10 +71,10 @@ namespace Math.Student
         private void _wordKeyboard_KeyPressed(object sender, int e)
         {
             if (_vm is null || !_vm.Editable) return;
-            // Key code 1002 moves focus to the next row whose answer is editable. When no editable
-            // row follows, or no entry has focus, it falls through as 1111 and closes the
+            // KEY_ENTER moves focus to the next row whose answer is editable. When no editable
+            // row follows, or no entry has focus, it falls through as KEY_HIDE and closes the
             // keyboard. Any other key is ignored here.
-            if (e == 1002)
+            if (e == CustomKeyboard.KEY_ENTER)
             {
                 if (_wordKeyboard.CurrentEntry is not null)
                 {
@@ -90,9 +90,9 @@ namespace Math.Student
                         }
                     }
                 }
-                e = 1111;
+                e = CustomKeyboard.KEY_HIDE;
             }
-            if (e != 1111) return;
+            if (e != CustomKeyboard.KEY_HIDE) return;
             _wordKeyboard.IsVisible = false;
             SetGridHeight();
             if (_wordKeyboard.CurrentEntry is not null)
