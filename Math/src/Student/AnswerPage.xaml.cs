@@ -38,20 +38,20 @@ namespace Math.Student
         {
             if (_vm is null) return;
             var layoutSender = sender as StackLayout;
-            TitleView sendTextDisplay =null;
+            TitleView titleView =null;
             foreach (var item in layoutSender.Children)
             {
                 if (item is TitleView)
                 {
-                    sendTextDisplay = item as TitleView;
+                    titleView = item as TitleView;
                     break;
                 }
             }
-            if (sendTextDisplay is not null)
+            if (titleView is not null)
             {
                 // A tap on a row that is read-only, or a tap while the page is not editable,
                 // closes the keyboard and drops focus instead of focusing the row.
-                if (!sendTextDisplay.Editable || !_vm.Editable)
+                if (!titleView.Editable || !_vm.Editable)
                 {
                     if (_wordKeyboard.IsVisible)
                     {
@@ -65,7 +65,7 @@ namespace Math.Student
                     }
                     return;
                 }
-                sendTextDisplay.IsOnFocused = true;
+                titleView.IsOnFocused = true;
             }
         }
         private void _wordKeyboard_KeyPressed(object sender, int e)
@@ -104,11 +104,11 @@ namespace Math.Student
 
         private void Grid_SizeChanged(object sender, EventArgs e)
         {
-            var send = sender as Grid;
-            if (send.Height > 0)
+            var grid = sender as Grid;
+            if (grid.Height > 0)
             {
                 // The top margin is 12% of the grid height; at a height of 800 it is 96.
-                _answerList.Margin = new Thickness(30, send.Height * 0.12, 30, 30);
+                _answerList.Margin = new Thickness(30, grid.Height * 0.12, 30, 30);
             }
         }
 
