@@ -13,12 +13,12 @@ namespace Math.Student
 
         protected override bool OnBackButtonPressed()
         {
-            var obj = BindingContext as DisplayResultPageViewModel;
-            if (obj != null)
+            var viewModel = BindingContext as DisplayResultPageViewModel;
+            if (viewModel != null)
             {
                 // Closing goes through the view model's command; returning true stops the default
                 // pop.
-                obj.ClosedCommand.Execute(null);
+                viewModel.ClosedCommand.Execute(null);
                 return true;
             }
             return base.OnBackButtonPressed();
@@ -26,12 +26,12 @@ namespace Math.Student
 
         private void Grid_SizeChanged(object sender, System.EventArgs e)
         {
-            var img = sender as Grid;
-            if (img.Height > 0)
+            var grid = sender as Grid;
+            if (grid.Height > 0)
             {
                 // Top margin scales with the page grid's height, e.g. 800 high gives 104, keeping
                 // the list below the title art.
-                _listContainer.Margin = new Thickness(0, img.Height * 0.13, 0, 35);
+                _listContainer.Margin = new Thickness(0, grid.Height * 0.13, 0, 35);
             }
         }
     }
