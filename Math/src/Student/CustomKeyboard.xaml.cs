@@ -14,16 +14,16 @@ namespace Math.Student
         public const int KEY_BACKSPACE = -1;
 
 
-        TitleView pg;  
+        TitleView _currentEntry;  
         public TitleView CurrentEntry
         {
-            get => pg;
+            get => _currentEntry;
             set
             {
                 // Skips the change notification when the same entry is assigned again.
-                if (Equals(pg, value))
+                if (Equals(_currentEntry, value))
                     return;
-                pg = value;
+                _currentEntry = value;
                 OnPropertyChanged();
             }
         }
@@ -80,17 +80,17 @@ namespace Math.Student
             // StyleId must parse as an int for every non-function key or this throws. Keys that
             // are not distinct share ids (10 for plain symbols, and the Chinese pad reuses
             // 11..19), so listeners cannot tell those keys apart by id alone.
-            var xx = int.Parse((sender as KeyboardButton).StyleId);
+            var keyCode = int.Parse((sender as KeyboardButton).StyleId);
             var txt = (sender as KeyboardButton).TextValue;
             // Repeating mode wraps only the keys with StyleId 31..40, which are the digit keys 1-9
             // and 0 on the number pad. With it on, "7" is sent as \dot{7}; symbols and the other
             // pads are unaffected.
-            if(_isRepeating&&xx >= 31 &&xx <= 40)
+            if(_isRepeating&&keyCode >= 31 &&keyCode <= 40)
             {
                 txt = "\\dot{" + txt + "}";
             }
             CurrentEntry?.AddText(txt);
-            KeyPressed?.Invoke(this, xx);
+            KeyPressed?.Invoke(this, keyCode);
         }
 
 
@@ -189,7 +189,7 @@ namespace Math.Student
             {
                 // Only letter keys carry a positive id on this pad; the caps key itself is -5 and
                 // is skipped.
-                if (int.TryParse(keyboardButton.StyleId, out int _n1) && _n1 > 0)
+                if (int.TryParse(keyboardButton.StyleId, out int id) && id > 0)
                 {
                     keyboardButton.SetCap(isCap);
                 }
