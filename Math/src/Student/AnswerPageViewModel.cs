@@ -146,13 +146,13 @@ namespace Math.Student
                                 // Pairs each blank of this title with the display row whose
                                 // RightAnswer is that same blank object, keeping the blank order,
                                 // so answers line up one-to-one with blanks.
-                                titleAnswerForSubmit.BlankAnswers = titleData.Blanks
-                                    .SelectMany(tt => AnswerItems, (tt, an) => new { tt, an })
-                                    .Where(a => a.tt == a.an.RightAnswer)
-                                    .Select(a => new BlankAnswerForSubmit
-                                    {
-                                        Answer = CommonConstant.LaTextToText(a.an.Answer),
-                                    })
+                                titleAnswerForSubmit.BlankAnswers = (from blank in titleData.Blanks
+                                                                     from row in AnswerItems
+                                                                     where blank == row.RightAnswer
+                                                                     select new BlankAnswerForSubmit
+                                                                     {
+                                                                         Answer = CommonConstant.LaTextToText(row.Answer),
+                                                                     })
                                     .ToList();
                                 codeAnswerForSubmit.TitleAnswers.Add(titleAnswerForSubmit);
                             }
@@ -204,10 +204,10 @@ namespace Math.Student
                                     var answerTitleItem = _titleList.Where(x => x.Code == codeAnswerForDisplay.Code);
                                     foreach (var titleItem in answerTitleItem)
                                     {
-                                        var items = titleItem.Blanks
-                                            .SelectMany(tt => AnswerItems, (tt, an) => new { tt, an })
-                                            .Where(a => a.tt == a.an.RightAnswer)
-                                            .Select(a => a.an);
+                                        var items = from blank in titleItem.Blanks
+                                                    from row in AnswerItems
+                                                    where blank == row.RightAnswer
+                                                    select row;
 
                                         // First throws if the server result lacks a matching
                                         // title; GroupId is compared only when the local title has
@@ -219,10 +219,10 @@ namespace Math.Student
                                         // non-editable blanks keep their slot but get no mark.
                                         for (var i = 0; i < items.Count(); i++)
                                         {
-                                            var index = items.ElementAt(i);
-                                            if (index.RightAnswer.Editable)
+                                            var row = items.ElementAt(i);
+                                            if (row.RightAnswer.Editable)
                                             {
-                                                index.IsRight = forDisplayAnswer.BlankAnswers[i].Result;
+                                                row.IsRight = forDisplayAnswer.BlankAnswers[i].Result;
                                             }
                                         }
                                     }
