@@ -166,16 +166,16 @@ namespace Math.Student
                         // absent.
                         if (_initData.IsSingle)
                             data["is_single"] = "1";
-                        RequestResult rr = await RestService.SendRequest(data, "qrcode", "submit_answer2", false,
+                        RequestResult submitResult = await RestService.SendRequest(data, "qrcode", "submit_answer2", false,
                             null, true);
 
                         // On failure the server text is shown and the page stays editable, so the
                         // user can submit again.
-                        if (rr.Code != RequestResultCode.Success)
+                        if (submitResult.Code != RequestResultCode.Success)
                         {
                             await CoreMethods.PushPageModel<MessagePageViewModel>(new MessageInitData
                             {
-                                Message = rr.Data.ToString(),
+                                Message = submitResult.Data.ToString(),
                                 Button = MessageButton.Ok,
                                 CancelButtonText = "确 定",
                                 ContentType = MessageContentType.NormalText
@@ -196,9 +196,9 @@ namespace Math.Student
                         {
                             //这种解析方式只能是当前的模式：显示正确和不正确，不能显示修改意见，而且容易解析出错
                             //反过来说，已经没有显示修改意见的客户端了
-                            if (!string.IsNullOrEmpty(rr.Data.ToString()))
+                            if (!string.IsNullOrEmpty(submitResult.Data.ToString()))
                             {
-                                var codeAnswersForDisplay = JsonConvert.DeserializeObject<List<CodeAnswerForSubmit>>(rr.Data.ToString());
+                                var codeAnswersForDisplay = JsonConvert.DeserializeObject<List<CodeAnswerForSubmit>>(submitResult.Data.ToString());
                                 foreach (var codeAnswerForDisplay in codeAnswersForDisplay)
                                 {
                                     var answerTitleItem = _titleList.Where(x => x.Code == codeAnswerForDisplay.Code);
@@ -236,12 +236,12 @@ namespace Math.Student
                 }
             }
         }
-        public ICommand ClosedCommand => new FreshAwaitCommand(async (a, b) =>
+        public ICommand ClosedCommand => new FreshAwaitCommand(async (obj, tcs) =>
         {
             await CoreMethods.PopPageModel(null);
-            b.SetResult(true);
+            tcs.SetResult(true);
         });
-        public ICommand SubmitCommand => new FreshAwaitCommand(async (a, b) =>
+        public ICommand SubmitCommand => new FreshAwaitCommand(async (obj, tcs) =>
         {
             if (Editable)
             {
@@ -256,7 +256,7 @@ namespace Math.Student
                         Button = MessageButton.Ok,
                         ContentType = MessageContentType.NormalText
                     }, true, false);
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                     return;
                 }
                 await CoreMethods.PushPageModel<MessagePageViewModel>(new MessageInitData
@@ -274,7 +274,7 @@ namespace Math.Student
                 await CoreMethods.PushPageModel<DisplayResultPageViewModel>(new object[] { Title, AnswerItems });
 
             }
-            b.SetResult(true);
+            tcs.SetResult(true);
         });
     }
 }
