@@ -61,17 +61,17 @@ namespace Math.Student
         public override void Init(object initData)
         {
             base.Init(initData);
-            var a = initData as object[];
-            SubTitle = a[0].ToString();
-            Picture = a[1].ToString();
-            Title = a[2].ToString();
+            var dataArray = initData as object[];
+            SubTitle = dataArray[0].ToString();
+            Picture = dataArray[1].ToString();
+            Title = dataArray[2].ToString();
             // Cleared only after all fields are set, so the loading state covers the whole setup.
             IsLoading = false;
         }
-        public ICommand ClosedCommand => new FreshAwaitCommand(async (a, b) =>
+        public ICommand ClosedCommand => new FreshAwaitCommand(async (obj, tcs) =>
         {
             await CoreMethods.PopPageModel(null, true);
-            b.SetResult(true);
+            tcs.SetResult(true);
         });
     }
 }
