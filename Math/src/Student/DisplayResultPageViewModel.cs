@@ -147,20 +147,20 @@ namespace Math.Student
                         if (!string.IsNullOrEmpty(answerJson))
                         {
                             //读取题目对象
-                            var title = JsonConvert.DeserializeObject<List<AnswerTitleItem>>(answerJson);
+                            var titles = JsonConvert.DeserializeObject<List<AnswerTitleItem>>(answerJson);
 
                             var codeAnswer = myAnswerForSubmits.FirstOrDefault(x => x.Code == item.Id);
                             if (codeAnswer == null)
                                 codeAnswer = emptyAns;
                             //instanceAnswerItem gets from CodeAnswerForSubmit object.
-                            foreach (var t in title)
+                            foreach (var titleItem in titles)
                             {
-                                var instanceAnswerItem = codeAnswer.TitleAnswers.FirstOrDefault(x => x.Id == t.Id);
+                                var instanceAnswerItem = codeAnswer.TitleAnswers.FirstOrDefault(x => x.Id == titleItem.Id);
                                 // Tag keeps the original content, so Content can later be replaced
                                 // by the click hint and still be restored. The picture URL is also
                                 // built from Tag.
-                                for (int i = 0; i < t.Blanks.Count; i++)
-                                    t.Blanks[i].Tag = t.Blanks[i].Content;
+                                for (int i = 0; i < titleItem.Blanks.Count; i++)
+                                    titleItem.Blanks[i].Tag = titleItem.Blanks[i].Content;
 
                                 // titleIndex runs across all scanned items, so two items with 3
                                 // and 2 titles are numbered 1. to 5. Only the first blank of each
@@ -168,7 +168,7 @@ namespace Math.Student
                                 var titleId = (++titleIndex).ToString() + ".";
                                 var atFirstPerTitle = true;
                                 var blankIndex = 0;
-                                foreach (var answer in t.Blanks)
+                                foreach (var answer in titleItem.Blanks)
                                 {
                                     BlankAnswerForSubmit instanceAnswer = null;
                                     // Submitted blanks are matched to blanks by position. A
@@ -234,14 +234,14 @@ namespace Math.Student
             {
                 return new FreshAwaitCommand(async (obj, tcs) =>
                 {
-                    var btn = obj as AnswerBlankItem;
-                    if (btn != null)
+                    var blank = obj as AnswerBlankItem;
+                    if (blank != null)
                     {
                         // Only ContentType "2" opens a page; the URL is AnswerImageUrl followed by
                         // Tag. Other types do nothing.
-                        if (btn.ContentType == "2")
+                        if (blank.ContentType == "2")
                         {
-                            await CoreMethods.PushPageModel<DisplayPicturePageViewModel>($"{GlobalData.Current.AnswerImageUrl}{btn.Tag}");
+                            await CoreMethods.PushPageModel<DisplayPicturePageViewModel>($"{GlobalData.Current.AnswerImageUrl}{blank.Tag}");
                         }
                     }
                     tcs.SetResult(true);
@@ -252,7 +252,7 @@ namespace Math.Student
         {
             get
             {
-                return new FreshAwaitCommand((a, b) =>
+                return new FreshAwaitCommand((obj, tcs) =>
                 {
                     // When the data came from the server, these objects are the ones passed in
                     // initData, so the caller sees the "---" content. Items is null until loaded.
@@ -264,7 +264,7 @@ namespace Math.Student
 
                     // Pops the page non-modally, with animation.
                     CoreMethods.PopPageModel(false, true);
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }
