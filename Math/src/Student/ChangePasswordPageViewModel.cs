@@ -159,11 +159,11 @@ namespace Math.Student
                     // completes the command.
                     if (await CoreMethods.DisplayAlert("提示", "账号删除后，此账号的关联信息都将被清除且无法恢复，确定删除吗？", "删除", "再想想"))
                     {
-                        var re = await RestService.SendRequest(null, "common", "delete_account");
+                        var result = await RestService.SendRequest(null, "common", "delete_account");
                         // The local logout runs only after the server reports success, in this
                         // order: messaging logout, clear LoginInfo, pop to root, then show the
                         // login page. A failed result leaves the login state as it was.
-                        if (re.Code == RequestResultCode.Success)
+                        if (result.Code == RequestResultCode.Success)
                         {
                             //清除另一端的登录信息
                             DependencyService.Get<IMessagingManager>().Logout();
