@@ -173,7 +173,7 @@ namespace Math.Student
             {
                 return;
             }
-            var res = await RestService.SendRequest(new Dictionary<string, string>{ { "role", "5" }, { "account", account }}, "account", "get_head", false);
+            var res = await RestService.SendRequest(new Dictionary<string, string>{ { "role", LoginInfo.ClientCode }, { "account", account }}, "account", "get_head", false);
             if (res.Code != RequestResultCode.Success)
             {
                 return;
