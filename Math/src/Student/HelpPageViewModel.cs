@@ -33,8 +33,7 @@ namespace Math.Student
             base.Init(initData);
 
             Settings.Help1Displayed = true;
-            List<string> imageInfo = new List<string> { "help_1_1.jpg", "help_1_2.jpg", "help_1_3.jpg", "help_1_4.jpg", "help_1_5.jpg" };
-            DisplayItems = imageInfo;
+            DisplayItems = new List<string> { "help_1_1.jpg", "help_1_2.jpg", "help_1_3.jpg", "help_1_4.jpg", "help_1_5.jpg" };
         }
 
         public ICommand CloseCommand
