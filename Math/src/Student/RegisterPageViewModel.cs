@@ -4,6 +4,7 @@ using System.Windows.Input;
 using FreshMvvm;
 using Math.Shared;
 using Math.Shared.Control;
+using Math.Shared.Model;
 
 namespace Math.Student {
     /// <summary>
@@ -139,7 +140,7 @@ namespace Math.Student {
                     }
                     var dic = new Dictionary<string, string> {
                         {"account", Account},
-                        {"role","5"}
+                        {"role",LoginInfo.ClientCode}
                     };
                     // The number is first checked as registrable for role 5; only then is an SMS
                     // sent.

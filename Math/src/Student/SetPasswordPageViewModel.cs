@@ -1,6 +1,7 @@
 using FreshMvvm;
 using Math.Shared;
 using Math.Shared.Control;
+using Math.Shared.Model;
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;
@@ -196,7 +197,7 @@ namespace Math.Student
 
                     var result = await RestService.SendRequest(new Dictionary<string, string>
                     {
-                        { "account", Account }, { "role", "5" }
+                        { "account", Account }, { "role", LoginInfo.ClientCode }
                     }, "account", "check_register");
 
                     // For check_register, ErrorParam is read as "this account already exists",
@@ -212,7 +213,7 @@ namespace Math.Student
                     result = await RestService.SendRequest(new Dictionary<string, string>
                     {
                         {"account",Account},
-                        {"role","5"}
+                        {"role",LoginInfo.ClientCode}
                     }, "account", "send_msg");
 
 
@@ -315,7 +316,7 @@ namespace Math.Student
                         // received the verified code.
                         var result = await RestService.SendRequest(new Dictionary<string, string>
                         {
-                            {"role","5"},
+                            {"role",LoginInfo.ClientCode},
                             {"account", _verifiedAccount},
                             {"password", Password},
                         }, "account", "reset_password");
