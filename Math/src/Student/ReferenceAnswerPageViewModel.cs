@@ -159,6 +159,12 @@ namespace Math.Student {
                 // multi-blank; e.g. 1 title with 3 blanks is multi-blank.
                 _isMoreBlanks = _titleList.Count > 1 || _titleList[0].Blanks.Count > 1;
                 var rightAnswer = _titleList[0].Blanks[0];
+                // A single picture answer keeps its file name in Tag, which ShowAnswerCommand
+                // appends to the image base address.
+                if(!_isMoreBlanks && rightAnswer.ContentType == "2") {
+                    rightAnswer.Tag = rightAnswer.Content;
+                    rightAnswer.Content = "(点击查看)";
+                }
                 if(isSingle) {
                     TipText = "输入答案";
                     // Several blanks cannot fit one input box, so the student is sent to the full
@@ -171,10 +177,6 @@ namespace Math.Student {
                     } else {
                         // The stored answer is assigned but the answer box stays hidden until
                         // submit or a return from the answer screen reveals it.
-                        if(rightAnswer.ContentType == "2") {
-                            rightAnswer.Tag = rightAnswer.Content;
-                            rightAnswer.Content = "(点击查看)";
-                        }
                         Answer = rightAnswer;
                         ShowInputBox = true;
                     }
@@ -183,12 +185,6 @@ namespace Math.Student {
                     if(_isMoreBlanks) {
                         Answer.Content = "(点击查看)";
                     } else {
-                        // A picture answer keeps its file name in Tag, which ShowAnswerCommand
-                        // appends to the image base address.
-                        if(rightAnswer.ContentType == "2") {
-                            rightAnswer.Tag = rightAnswer.Content;
-                            rightAnswer.Content = "(点击查看)";
-                        }
                         Answer = rightAnswer;
                     }
                     ShowAnswerBox = true;
